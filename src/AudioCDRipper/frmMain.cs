@@ -21,6 +21,7 @@ using OptionsForm;
 using ItemProperties;
 using Tools;
 using AudioCDRipper.Core;
+using Core;
 namespace AudioCDRipper
 {
     public partial class frmMain : System.Windows.Forms.Form
