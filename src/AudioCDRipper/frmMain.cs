@@ -1316,7 +1316,7 @@ namespace AudioCDRipper
 
                 this.Text = _program_name + " " + _Version.Major + "." + _Version.Minor;
                 this.Height = 900;
-                this.lblTitle.Text = _program_name;
+                this.lblTitle.Text = _TitleText;
                 pnlTitle.BackColor = _TitleBackgroundColor;
                 this.lblTitle.ForeColor = _TitleTextColor;
                 this.BackColor = _ProgramBackgroundColor;
