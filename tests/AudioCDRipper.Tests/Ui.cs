@@ -39,10 +39,27 @@ namespace AudioCDRipper.Tests
             Directory.CreateDirectory(DataFolder);
         }
 
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> Work = new System.Collections.Concurrent.BlockingCollection<Action>();
+
+        /// <summary>
+        /// Runs test on the one UI thread all tests share (Mono's Windows Forms keeps to the
+        /// thread that first used it).
+        /// </summary>
         public static void Sta(Action<Ui> test)
         {
+            lock (Work)
+            {
+                if (UiThread == null)
+                {
+                    UiThread = new Thread(() => { foreach (Action action in Work.GetConsumingEnumerable()) action(); });
+                    UiThread.SetApartmentState(ApartmentState.STA);
+                    UiThread.IsBackground = true;
+                    UiThread.Start();
+                }
+            }
             Exception error = null;
-            Thread thread = new Thread(() =>
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            Work.Add(() =>
             {
                 using (Ui ui = new Ui())
                 {
@@ -55,13 +72,14 @@ namespace AudioCDRipper.Tests
                         error = ex;
                     }
                 }
+                done.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            done.Wait();
             if (error != null)
                 throw new Exception(error.Message, error);
         }
+
+        private static Thread UiThread;
 
         /// <summary>
         /// Closes every modal window but the given ones, as its close or answer button would.
@@ -75,7 +93,7 @@ namespace AudioCDRipper.Tests
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (!form.Modal || keep.Contains(form) || Exempt.Contains(form))
+                        if (!form.Modal || keep.Contains(form) || Driven.Contains(form.GetType()))
                             continue;
                         Closed.Add(form.Text + ": " + string.Join(" ", AllTexts(form)));
                         Button answer = AllControls(form).OfType<Button>().FirstOrDefault(b => b.DialogResult == Answer);
@@ -88,9 +106,9 @@ namespace AudioCDRipper.Tests
         }
 
         /// <summary>
-        /// Modal forms a test drives itself.
+        /// The kinds of modal forms a test drives itself.
         /// </summary>
-        public readonly List<Form> Exempt = new List<Form>();
+        public readonly List<Type> Driven = new List<Type>();
 
         public static IEnumerable<Control> AllControls(Control parent)
         {
@@ -133,6 +151,7 @@ namespace AudioCDRipper.Tests
         /// </summary>
         public void OnDialog<T>(Action open, Action<T> drive) where T : Form
         {
+            Exception failure = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -140,13 +159,23 @@ namespace AudioCDRipper.Tests
                 if (form == null)
                     return;
                 timer.Stop();
-                Exempt.Add(form);
-                drive(form);
+                try
+                {
+                    drive(form);
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
                 form.Close();
             };
+            Driven.Add(typeof(T));
             timer.Start();
             open();
             timer.Dispose();
+            Driven.Remove(typeof(T));
+            if (failure != null)
+                throw new Exception(failure.Message, failure);
         }
 
         public static T Get<T>(object owner, string name)
