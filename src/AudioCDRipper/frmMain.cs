@@ -1985,6 +1985,7 @@ namespace AudioCDRipper
 
                     audioCDRipper.UserName = "user@user";
                     audioCDRipper.UserKey = "YOUR_CSAUDIOCDRIPPER_KEY";
+                    audioCDRipper.SelectedDriveIndex = cboDevice.SelectedIndex;
 
                     String SourceMediaFile = this.listViewPlus1.Items[trackIndex].SubItems[listViewPlus1._columns["File"]].Tag.ToString();
                     String DestinationFile = GetDestinationFileName(SourceMediaFile);
@@ -2425,6 +2426,11 @@ namespace AudioCDRipper
             System.String optionspath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Torsavan\\" + App.AppName + "\\Options.xml";
             System.Xml.Linq.XElement xml = System.Xml.Linq.XElement.Load(optionspath);
             bool FreeDBAsyncMode = xml.Element("Advanced").Element("FreeDBAsyncMode").Value == "true";
+            this.freeDB1.FreeDBClientName = xml.Element("FreeDB").Element("FreeDBClientName").Value;
+            this.freeDB1.FreeDBHostname = xml.Element("FreeDB").Element("FreeDBHostname").Value;
+            this.freeDB1.FreeDBSiteAddress = xml.Element("FreeDB").Element("FreeDBSiteAddress").Value;
+            this.freeDB1.FreeDBUserName = xml.Element("FreeDB").Element("FreeDBUserName").Value;
+            this.freeDB1.FreeDBVersion = xml.Element("FreeDB").Element("FreeDBVersion").Value;
 
             System.Int32 trackindex = 0;
             if (!FreeDBAsyncMode)

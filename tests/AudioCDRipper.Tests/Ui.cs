@@ -120,9 +120,14 @@ namespace AudioCDRipper.Tests
             }
         }
 
+        /// <summary>
+        /// The texts of the window's controls; a message box's own text too.
+        /// </summary>
         private static IEnumerable<string> AllTexts(Form form)
         {
-            return AllControls(form).Where(c => !(c is Button) && !string.IsNullOrEmpty(c.Text)).Select(c => c.Text);
+            FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            IEnumerable<string> texts = AllControls(form).Where(c => !(c is Button) && !string.IsNullOrEmpty(c.Text)).Select(c => c.Text);
+            return message == null ? texts : texts.Concat(new[] { (string)message.GetValue(form) });
         }
 
         /// <summary>
