@@ -24,18 +24,18 @@ namespace Core
         }
 
         /// <summary>
-        /// SaveToLogPath from Options.xml, or the Log folder beside it when the options cannot be
-        /// read.
+        /// The log folder, SaveToLogPath from Options.xml (or the Log folder beside it when the
+        /// options cannot be read), without a trailing separator so it can be handed on as is.
         /// </summary>
         public static string GetLogPath()
         {
             try
             {
-                return LoadOptions().Element("Log").Element("SaveToLogPath").Value;
+                return LoadOptions().Element("Log").Element("SaveToLogPath").Value.TrimEnd('\\');
             }
             catch (Exception)
             {
-                return DataFolder() + "Log\\";
+                return DataFolder() + "Log";
             }
         }
 
@@ -55,9 +55,7 @@ namespace Core
             {
                 if (LoadOptions().Element("Log").Element("SaveToLog").Value != "true")
                     return;
-                string path = GetLogPath();
-                if (!path.EndsWith("\\"))
-                    path += "\\";
+                string path = GetLogPath() + "\\";
                 Directory.CreateDirectory(path);
                 File.AppendAllText(path + "Log_" + DateTime.Now.ToString("yyyy-MM-dd") + ".txt",
                     DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + ": " + str + Environment.NewLine);

@@ -1089,7 +1089,7 @@ namespace Tools
             this.cboChannels.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboChannels.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.cboChannels.FormattingEnabled = true;
-            this.cboChannels.Location = new System.Drawing.Point(124, 99);
+            this.cboChannels.Location = new System.Drawing.Point(233, 98);
             this.cboChannels.Name = "cboChannels";
             this.cboChannels.Size = new System.Drawing.Size(100, 21);
             this.cboChannels.TabIndex = 4;
@@ -1140,7 +1140,7 @@ namespace Tools
             this.cboSamplerate.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboSamplerate.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             this.cboSamplerate.FormattingEnabled = true;
-            this.cboSamplerate.Location = new System.Drawing.Point(233, 98);
+            this.cboSamplerate.Location = new System.Drawing.Point(124, 99);
             this.cboSamplerate.Name = "cboSamplerate";
             this.cboSamplerate.Size = new System.Drawing.Size(100, 21);
             this.cboSamplerate.TabIndex = 5;
