@@ -1313,6 +1313,7 @@ namespace AudioCDRipper
             this.cmdLogSaveAs.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.cmdLogSaveAs.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.cmdLogSaveAs.ToolTipText = "Save the log to an external text file";
+            this.cmdLogSaveAs.Click += new System.EventHandler(this.cmdLogSaveAs_Click);
             // 
             // toolStripSeparator4
             // 
@@ -1330,6 +1331,7 @@ namespace AudioCDRipper
             this.cmdClear.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.cmdClear.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.cmdClear.ToolTipText = "Clear the log";
+            this.cmdClear.Click += new System.EventHandler(this.cmdClear_Click);
             // 
             // toolStripSeparator5
             // 
@@ -1345,6 +1347,7 @@ namespace AudioCDRipper
             this.txtLog.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.txtLog.Size = new System.Drawing.Size(594, 124);
             this.txtLog.TabIndex = 0;
+            this.txtLog.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtLog_KeyPress);
             // 
             // imageListConverter
             // 

@@ -41,6 +41,24 @@ namespace AudioCDRipper.Tests
         }
 
         [Fact]
+        public void LogClearAsksFirst()
+        {
+            Ui.Sta(ui =>
+            {
+                frmMain main = ui.StartMain();
+                TextBox log = Ui.Get<TextBox>(main, "txtLog");
+                Assert.NotEqual("", log.Text);
+                ui.Answer = DialogResult.No;
+                Ui.Get<ToolStripButton>(main, "cmdClear").PerformClick();
+                Ui.WaitFor(() => ui.Closed.Any(t => t.Contains("Clear the log?")), 3000);
+                Assert.NotEqual("", log.Text);
+                ui.Answer = DialogResult.Yes;
+                Ui.Get<ToolStripButton>(main, "cmdClear").PerformClick();
+                Assert.Equal("", log.Text);
+            });
+        }
+
+        [Fact]
         public void ViewMenuHidesAndShowsAColumn()
         {
             Ui.Sta(ui =>

@@ -147,6 +147,38 @@ namespace AudioCDRipper.Tests
         }
 
         [Fact]
+        public void PauseHoldsTheWorkUntilResume()
+        {
+            Ui.Sta(ui =>
+            {
+                frmMain main = MainWithDisc(ui, 240);
+                string output = Out(ui, "Track01.wav");
+                long held = -1;
+                bool grew = false;
+                ui.OnDialog<frmAudioConverter>(() => Ui.Click(main, "btnAudioConverter"), frm =>
+                {
+                    Ui.Get<ComboBox>(frm, "cboDestinationFormat").SelectedValue = "WAV";
+                    Timer pause = new Timer { Interval = 300 };
+                    pause.Tick += (s, e) =>
+                    {
+                        pause.Stop();
+                        Ui.Click(frm, "cmdPause");
+                        Ui.Pump(300);
+                        held = new FileInfo(output).Length;
+                        Ui.Pump(700);
+                        grew = new FileInfo(output).Length != held;
+                        Ui.Click(frm, "cmdPause");
+                    };
+                    pause.Start();
+                    Ui.Click(frm, "cmdConvert");
+                });
+                Assert.True(held > 0);
+                Assert.False(grew);
+                Assert.InRange(Ui.Duration(output), 239.9, 240.1);
+            });
+        }
+
+        [Fact]
         public void AnUnreadableSourceEndsTheRunWithItsError()
         {
             Ui.Sta(ui =>

@@ -96,9 +96,11 @@ namespace AudioCDRipper.Tests
                         if (!form.Modal || keep.Contains(form) || Driven.Contains(form.GetType()))
                             continue;
                         Closed.Add(form.Text + ": " + string.Join(" ", AllTexts(form)));
-                        Button answer = AllControls(form).OfType<Button>().FirstOrDefault(b => b.DialogResult == Answer);
-                        form.DialogResult = answer != null ? Answer : DialogResult.Cancel;
-                        form.Close();
+                        Button answer = AllControls(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == Answer.ToString());
+                        if (answer != null)
+                            answer.PerformClick();
+                        else
+                            form.Close();
                     }
                 };
             }
