@@ -1957,6 +1957,7 @@ namespace AudioCDRipper
             {
                 _Registred = License.License.CheckLic();
                 _DisplayRegistrationWindow = false;
+                DoStartEvents();
                 bool done = false;
 
 

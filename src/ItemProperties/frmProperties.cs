@@ -80,7 +80,10 @@ namespace ItemProperties
             e.Handled = !Char.IsDigit(e.KeyChar) && !Char.IsControl(e.KeyChar);
         }
 
-        private TextBox AddField(string name, string caption, int row)
+        /// <summary>
+        /// A captioned text box on row of form's field list.
+        /// </summary>
+        internal static TextBox AddField(Form form, string name, string caption, int row)
         {
             Label label = new Label();
             label.Location = new Point(12, 15 + row * 30);
@@ -90,22 +93,22 @@ namespace ItemProperties
             box.Location = new Point(105, 12 + row * 30);
             box.Name = name;
             box.Size = new Size(320, 20);
-            this.Controls.Add(label);
-            this.Controls.Add(box);
+            form.Controls.Add(label);
+            form.Controls.Add(box);
             return box;
         }
 
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            this.txtFileName = AddField("txtFileName", "File Name:", 0);
-            this.txtTagTitle = AddField("txtTagTitle", "Title:", 1);
-            this.txtTagArtist = AddField("txtTagArtist", "Artist:", 2);
-            this.txtTagAlbum = AddField("txtTagAlbum", "Album:", 3);
-            this.txtTagYear = AddField("txtTagYear", "Year:", 4);
-            this.txtTagTrackNum = AddField("txtTagTrackNum", "Track:", 5);
-            this.txtTagComment = AddField("txtTagComment", "Comment:", 6);
-            this.txtTagCopyright = AddField("txtTagCopyright", "Copyright:", 7);
+            this.txtFileName = AddField(this, "txtFileName", "File Name:", 0);
+            this.txtTagTitle = AddField(this, "txtTagTitle", "Title:", 1);
+            this.txtTagArtist = AddField(this, "txtTagArtist", "Artist:", 2);
+            this.txtTagAlbum = AddField(this, "txtTagAlbum", "Album:", 3);
+            this.txtTagYear = AddField(this, "txtTagYear", "Year:", 4);
+            this.txtTagTrackNum = AddField(this, "txtTagTrackNum", "Track:", 5);
+            this.txtTagComment = AddField(this, "txtTagComment", "Comment:", 6);
+            this.txtTagCopyright = AddField(this, "txtTagCopyright", "Copyright:", 7);
             this.txtTagTrackNum.KeyPress += new KeyPressEventHandler(this.txtTagTrackNum_KeyPress);
             this.cmdOK = new Button();
             this.cmdOK.Location = new Point(259, 255);

@@ -362,6 +362,7 @@ namespace Tools
                 _Registred = License.License.CheckLic();
               
                 _DisplayRegistrationWindow = false;
+                DoStartEvents();
                 bool done = false;
                 XElement xelement = XElement.Load(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Torsavan\\" + App.AppName + "\\Options.xml");
                 // With zero files the maximum is 0, the loop body never runs, and the summary

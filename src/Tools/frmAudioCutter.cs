@@ -412,6 +412,7 @@ namespace Tools
             {
                 _Registred = License.License.CheckLic();
                 _DisplayRegistrationWindow = false;
+                DoStartEvents();
 
                 bool done = false;
 

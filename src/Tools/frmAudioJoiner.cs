@@ -394,6 +394,7 @@ namespace Tools
                 // The license is checked again on every join, not only when the form is created.
                 _Registred = License.License.CheckLic();
                 _DisplayRegistrationWindow = false;
+                DoStartEvents();
                 bool done = false;
                 XElement options = XElement.Load(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Torsavan\\" + Core.App.AppName + "\\Options.xml");
                 // One 100-unit slice per source file. ConvertProgress relies on this scale to

@@ -346,6 +346,7 @@ namespace Tools
             try
             {
                 bool done = false;
+                DoStartEvents();
                 string options_path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\Torsavan\\" + Core.App.AppName + "\\Options.xml";
                 // The options are loaded once per run. GetDestinationFileName still reloads them
                 // for each part.

@@ -97,35 +97,20 @@ namespace Tools
             e.Handled = !Char.IsDigit(e.KeyChar) && !Char.IsControl(e.KeyChar);
         }
 
-        private TextBox AddField(string name, string caption, int row)
-        {
-            Label label = new Label();
-            label.Location = new Point(12, 15 + row * 30);
-            label.Size = new Size(90, 20);
-            label.Text = caption;
-            TextBox box = new TextBox();
-            box.Location = new Point(105, 12 + row * 30);
-            box.Name = name;
-            box.Size = new Size(320, 20);
-            this.Controls.Add(label);
-            this.Controls.Add(box);
-            return box;
-        }
-
         private void InitializeComponent()
         {
             this.SuspendLayout();
             this.audioConverter1 = new CSAudioConverter.AudioConverter();
             this.audioConverter1.Name = "audioConverter1";
             this.audioConverter1.Visible = false;
-            this.txtTagTitle = AddField("txtTagTitle", "Title:", 0);
-            this.txtTagArtist = AddField("txtTagArtist", "Artist:", 1);
-            this.txtTagAlbum = AddField("txtTagAlbum", "Album:", 2);
-            this.txtTagYear = AddField("txtTagYear", "Year:", 3);
-            this.txtTagTrackNum = AddField("txtTagTrackNum", "Track:", 4);
-            this.txtTagGenre = AddField("txtTagGenre", "Genre:", 5);
-            this.txtTagComment = AddField("txtTagComment", "Comment:", 6);
-            this.txtTagCopyright = AddField("txtTagCopyright", "Copyright:", 7);
+            this.txtTagTitle = ItemProperties.frmProperties.AddField(this, "txtTagTitle", "Title:", 0);
+            this.txtTagArtist = ItemProperties.frmProperties.AddField(this, "txtTagArtist", "Artist:", 1);
+            this.txtTagAlbum = ItemProperties.frmProperties.AddField(this, "txtTagAlbum", "Album:", 2);
+            this.txtTagYear = ItemProperties.frmProperties.AddField(this, "txtTagYear", "Year:", 3);
+            this.txtTagTrackNum = ItemProperties.frmProperties.AddField(this, "txtTagTrackNum", "Track:", 4);
+            this.txtTagGenre = ItemProperties.frmProperties.AddField(this, "txtTagGenre", "Genre:", 5);
+            this.txtTagComment = ItemProperties.frmProperties.AddField(this, "txtTagComment", "Comment:", 6);
+            this.txtTagCopyright = ItemProperties.frmProperties.AddField(this, "txtTagCopyright", "Copyright:", 7);
             this.txtTagYear.KeyPress += new KeyPressEventHandler(this.txtDigits_KeyPress);
             this.txtTagTrackNum.KeyPress += new KeyPressEventHandler(this.txtDigits_KeyPress);
             this.lblStatus = new Label();

@@ -63,6 +63,25 @@ namespace AudioCDRipper.Tests
         }
 
         [Fact]
+        public void RipRunsTheStartAndFinishCommands()
+        {
+            Ui.Sta(ui =>
+            {
+                frmMain main = ToolsTests.MainWithDisc(ui, 1);
+                foreach (string when in new[] { "Start", "Finished" })
+                {
+                    string script = Path.Combine(ui.Home, when + ".sh");
+                    File.WriteAllText(script, "#!/bin/sh\ntouch \"" + script + ".ran\"\n");
+                    Ui.Ffmpeg("+x \"" + script + "\"", "chmod");
+                    ui.SetOption("Events", "EventWhen" + when, "true");
+                    ui.SetOption("Events", "EventWhen" + when + "Command", script);
+                }
+                Ui.Click(main, "cmdRipAll");
+                Assert.True(Ui.WaitFor(() => File.Exists(Path.Combine(ui.Home, "Start.sh.ran")) && File.Exists(Path.Combine(ui.Home, "Finished.sh.ran")), 5000));
+            });
+        }
+
+        [Fact]
         public void ADriveWithoutADiscIsReported()
         {
             Ui.Sta(ui =>
