@@ -60,6 +60,44 @@ namespace AudioCDRipper.Tests
         }
 
         [Fact]
+        public void AcmWritesTheChosenWavCodecAndFormat()
+        {
+            Ui.Sta(ui =>
+            {
+                frmMain main = MainWithDisc(ui, 2);
+                ui.OnDialog<frmAudioConverter>(() => Ui.Click(main, "btnAudioConverter"), frm =>
+                {
+                    Ui.Get<ComboBox>(frm, "cboDestinationFormat").SelectedValue = "ACM";
+                    Select(Ui.Get<ComboBox>(frm, "cboACMTags"), "Microsoft ADPCM");
+                    Select(Ui.Get<ComboBox>(frm, "cboACMFormats"), "22050 Hz, 4 Bit, Mono");
+                    Ui.Click(frm, "cmdConvert");
+                });
+                string file = Out(ui, "Track01.acm.wav");
+                Assert.Equal("adpcm_ms", Ui.Probe(file, "stream=codec_name"));
+                Assert.Equal("22050", Ui.Probe(file, "stream=sample_rate"));
+                Assert.Equal("1", Ui.Probe(file, "stream=channels"));
+                Assert.InRange(Ui.Duration(file), 1.9, 2.2);
+            });
+        }
+
+        [Fact]
+        public void ApeReportsThatItHasNoEncoderAndTheRunEnds()
+        {
+            Ui.Sta(ui =>
+            {
+                frmMain main = MainWithDisc(ui, 1);
+                ui.OnDialog<frmAudioConverter>(() => Ui.Click(main, "btnAudioConverter"), frm =>
+                {
+                    Ui.Get<ComboBox>(frm, "cboDestinationFormat").SelectedValue = "APE";
+                    Ui.Click(frm, "cmdConvert");
+                    Assert.Equal("Done.", Ui.Get<Label>(frm, "lblProgressCurrent").Text);
+                });
+                Assert.Contains("no APE encoder", File.ReadAllText(Directory.GetFiles(ui.DataFolder + "Log").Single()));
+                Assert.False(File.Exists(Out(ui, "Track01.ape")));
+            });
+        }
+
+        [Fact]
         public void JoinerJoinsTheListIntoOneFile()
         {
             Ui.Sta(ui =>
