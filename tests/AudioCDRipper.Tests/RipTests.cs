@@ -111,6 +111,21 @@ namespace AudioCDRipper.Tests
         }
 
         [Fact]
+        public void ClosingTheWindowDuringARipCancelsIt()
+        {
+            Ui.Sta(ui =>
+            {
+                frmMain main = ToolsTests.MainWithDisc(ui, 240);
+                Timer close = new Timer { Interval = 300 };
+                close.Tick += (s, e) => { close.Stop(); main.Close(); };
+                close.Start();
+                Ui.Click(main, "cmdRipAll");
+                Assert.True(main.IsDisposed || !main.Visible);
+                Assert.False(File.Exists(ToolsTests.Out(ui, "Track01.cda.mp3")));
+            });
+        }
+
+        [Fact]
         public void StopEndsTheRipWithoutAHalfFile()
         {
             Ui.Sta(ui =>
