@@ -190,29 +190,36 @@ namespace AudioCDRipper.Tests
             Ui.Sta(ui =>
             {
                 frmMain main = MainWithDisc(ui, 240);
-                string output = Out(ui, "Track01.wav");
+                string output = Out(ui, "Track01.mp3");
                 long held = -1;
-                bool grew = false;
+                bool grew = false, running = false;
                 ui.OnDialog<frmAudioConverter>(() => Ui.Click(main, "btnAudioConverter"), frm =>
                 {
-                    Ui.Get<ComboBox>(frm, "cboDestinationFormat").SelectedValue = "WAV";
-                    Timer pause = new Timer { Interval = 300 };
+                    // Steps of 400 ms: pause, note the size, see that it stayed, resume.
+                    int step = 0;
+                    Timer pause = new Timer { Interval = 400 };
                     pause.Tick += (s, e) =>
                     {
-                        pause.Stop();
-                        Ui.Click(frm, "cmdPause");
-                        Ui.Pump(300);
-                        held = new FileInfo(output).Length;
-                        Ui.Pump(700);
-                        grew = new FileInfo(output).Length != held;
-                        Ui.Click(frm, "cmdPause");
+                        step++;
+                        if (step == 1 || step == 4)
+                            Ui.Click(frm, "cmdPause");
+                        if (step == 2)
+                        {
+                            held = new FileInfo(output).Length;
+                            running = Ui.Get<ProgressBar>(frm, "prgCurrent").Value < 100;
+                        }
+                        if (step == 4)
+                        {
+                            grew = new FileInfo(output).Length != held;
+                            pause.Stop();
+                        }
                     };
                     pause.Start();
                     Ui.Click(frm, "cmdConvert");
                 });
-                Assert.True(held > 0);
+                Assert.True(held > 0 && running);
                 Assert.False(grew);
-                Assert.InRange(Ui.Duration(output), 239.9, 240.1);
+                Assert.InRange(Ui.Duration(output), 239.9, 240.2);
             });
         }
 
