@@ -1054,7 +1054,7 @@ namespace AudioCDRipper
             listViewPlus1.Focus();
             try
             {
-                System.Diagnostics.Process.Start("explorer.exe", Funs.GetLogPath());
+                System.Diagnostics.Process.Start("explorer.exe", "\"" + Funs.GetLogPath().TrimEnd('\\') + "\"");
             }
             catch (System.Exception ex)
             {
@@ -1755,8 +1755,7 @@ namespace AudioCDRipper
         }
 
         /// <summary>
-        /// Only the text box changes here. GetDestinationFileName reads DestinationPath from
-        /// Options.xml, while the text box feeds the open-folder actions.
+        /// Sets the text box, from which GetDestinationFileName and the open-folder actions read.
         /// </summary>
         private void cmdSelectPath_Click(object sender, System.EventArgs e)
         {
@@ -1783,7 +1782,7 @@ namespace AudioCDRipper
         {
             try
             {
-                System.Diagnostics.Process.Start("explorer.exe", txtDestinationPath.Text);
+                System.Diagnostics.Process.Start("explorer.exe", "\"" + txtDestinationPath.Text.TrimEnd('\\') + "\"");
             }
             catch (System.Exception ex)
             {
@@ -1860,7 +1859,7 @@ namespace AudioCDRipper
 
                 System.String _DestinationDirectoryPattern = OptionsXml.Element("General").Element("DestinationDirectoryPattern").Value;
                 System.String _DestinationFilePattern = OptionsXml.Element("General").Element("DestinationFilePattern").Value;
-                System.String _DestinationPath = OptionsXml.Element("General").Element("DestinationPath").Value;
+                System.String _DestinationPath = this.txtDestinationPath.Text;
 
                 // format, source and item are set before replacer is called, so the patterns are
                 // expanded against this track and its row.
@@ -2246,7 +2245,7 @@ namespace AudioCDRipper
                 String _PCOperations = cboPCOperations.Text;
                 if (_OpenDestinationFolderWhenFinished)
                 {
-                    System.Diagnostics.Process.Start("explorer.exe", txtDestinationPath.Text);
+                    System.Diagnostics.Process.Start("explorer.exe", "\"" + txtDestinationPath.Text.TrimEnd('\\') + "\"");
                 }
 
 

@@ -1015,12 +1015,11 @@ namespace OptionsForm
             this.cboPCOperations.FormattingEnabled = true;
             this.cboPCOperations.Items.AddRange(new object[] {
             "Do Nothing",
-            "Shutdown PC",
+            "Shutdown",
             "Reboot",
             "Sleep",
             "Hibernate",
-            "Logout User",
-            "Reboot"});
+            "Logout"});
             this.cboPCOperations.Location = new System.Drawing.Point(22, 30);
             this.cboPCOperations.Name = "cboPCOperations";
             this.cboPCOperations.Size = new System.Drawing.Size(589, 21);

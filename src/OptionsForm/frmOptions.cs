@@ -498,9 +498,9 @@ namespace OptionsForm
         {
             try
             {
-                // The path is passed to Explorer as a single argument. A path with a trailing
-                // backslash opens that folder.
-                Process.Start("explorer.exe", txtDestinationPath.Text);
+                // The path is passed to Explorer quoted, as a single argument, without its
+                // trailing backslash.
+                Process.Start("explorer.exe", "\"" + txtDestinationPath.Text.TrimEnd('\\') + "\"");
             }
             catch (Exception ex)
             {
@@ -821,7 +821,7 @@ namespace OptionsForm
         {
             try
             {
-                Process.Start("explorer.exe", txtSaveToLogPath.Text);
+                Process.Start("explorer.exe", "\"" + txtSaveToLogPath.Text.TrimEnd('\\') + "\"");
             }
             catch (Exception ex)
             {

@@ -222,7 +222,7 @@ namespace Tools
         {
             try
             {
-                System.Diagnostics.Process.Start("explorer.exe", txtDestinationPath.Text);
+                System.Diagnostics.Process.Start("explorer.exe", "\"" + txtDestinationPath.Text.TrimEnd('\\') + "\"");
             }
             catch (Exception ex)
             {
@@ -245,8 +245,8 @@ namespace Tools
         }
 
         /// <summary>
-        /// Builds the full output path from the options file: base path, pattern directory and file
-        /// pattern. It also creates the directory, and returns "" on any error.
+        /// Builds the full output path from the chosen base path and the options file's pattern
+        /// directory and file pattern. It also creates the directory, and returns "" on any error.
         /// </summary>
         private String GetDestinationFileName(String SourceMediaFile)
         {
@@ -257,7 +257,7 @@ namespace Tools
                 XElement x = XElement.Load(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Torsavan\\" + App.AppName + "\\Options.xml");
                 String destinationDirectoryPattern = x.Element("General").Element("DestinationDirectoryPattern").Value;
                 String destinationDirectoryFilePattern = x.Element("General").Element("DestinationFilePattern").Value;
-                String destinationPath = x.Element("General").Element("DestinationPath").Value;
+                String destinationPath = txtDestinationPath.Text;
 
                 PatternMaker _patternMaker = new PatternMaker();
                 _patternMaker.format = cboDestinationFormat.SelectedValue.ToString();
@@ -584,13 +584,13 @@ namespace Tools
 
                 Boolean eventWhenFinished = (xelement.Element("Events").Element("EventWhenFinished").Value == "true");
                 String eventWhenFinishedCommand = xelement.Element("Events").Element("EventWhenFinishedCommand").Value;
-                Boolean openDestinationFolderWhenFinished = (xelement.Element("Events").Element("OpenDestinationFolderWhenFinished").Value == "true");
+                Boolean openDestinationFolderWhenFinished = chkOpenDestinationFolderWhenFinished.Checked;
                 String PCOperations = xelement.Element("Events").Element("PCOperations").Value;
                 if (openDestinationFolderWhenFinished)
                 {
                     // This opens the base destination path from the text box, not the pattern
                     // subdirectory the files went into.
-                    System.Diagnostics.Process.Start("explorer.exe", txtDestinationPath.Text);
+                    System.Diagnostics.Process.Start("explorer.exe", "\"" + txtDestinationPath.Text.TrimEnd('\\') + "\"");
                 }
                 if (eventWhenFinished)
                 {
@@ -641,12 +641,13 @@ namespace Tools
 
         private void frmAudioConverter_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing while a conversion is busy cancels it. The close then waits, pumping
-            // messages every 100 ms, until the converter reports Neutral.
+            // Closing while a conversion is busy cancels it and stops the run, as Stop does. The
+            // close then waits, pumping messages every 100 ms, until the converter reports Neutral.
             if (!(audioConverter == null))
             {
                 if (audioConverter.OperationState == OperationState.Busy)
                 {
+                    _stop = true;
                     audioConverter.Cancel();
                     while ((audioConverter.OperationState != OperationState.Neutral))
                     {

@@ -290,7 +290,7 @@ namespace Tools
         {
             try
             {
-                System.Diagnostics.Process.Start("explorer.exe", txtDestinationPath.Text);
+                System.Diagnostics.Process.Start("explorer.exe", "\"" + txtDestinationPath.Text.TrimEnd('\\') + "\"");
             }
             catch (Exception ex)
             {
@@ -322,7 +322,7 @@ namespace Tools
 
                 string strPDirectory = options.Element("General").Element("DestinationDirectoryPattern").Value;
                 string strPFile = options.Element("General").Element("DestinationFilePattern").Value;
-                string strDestinationPath = options.Element("General").Element("DestinationPath").Value;
+                string strDestinationPath = txtDestinationPath.Text;
 
                 Core.PatternMaker pm = new Core.PatternMaker();
 
@@ -651,12 +651,12 @@ namespace Tools
                 bool blnEventWhenFinished = (options.Element("Events").Element("EventWhenFinished").Value == "true");
                 string strEventWhenFinishedCommand = options.Element("Events").Element("EventWhenFinishedCommand").Value;
 
-                bool blnOpenDestinationFolderWhenFinished = (options.Element("Events").Element("OpenDestinationFolderWhenFinished").Value == "true");
+                bool blnOpenDestinationFolderWhenFinished = chkOpenDestinationFolderWhenFinished.Checked;
                 string strPCOperations = options.Element("Events").Element("PCOperations").Value;
 
                 if (blnOpenDestinationFolderWhenFinished)
                 {
-                    System.Diagnostics.Process.Start("explorer.exe", txtDestinationPath.Text);
+                    System.Diagnostics.Process.Start("explorer.exe", "\"" + txtDestinationPath.Text.TrimEnd('\\') + "\"");
                 }
 
                 if (blnEventWhenFinished)
@@ -686,6 +686,7 @@ namespace Tools
                 if (DialogResult == System.Windows.Forms.DialogResult.OK)
                 {
                     txtSourceFile.Text = ofd.FileName;
+                    _sourceFiles.Files[0] = ofd.FileName;
 
                     SelectFile(txtSourceFile.Text);
                 }

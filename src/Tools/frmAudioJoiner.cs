@@ -596,12 +596,12 @@ namespace Tools
                 XElement xElement = XElement.Load(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Torsavan\\" + Core.App.AppName + "\\Options.xml");
                 bool flag = xElement.Element("Events").Element("EventWhenFinished").Value == "true";
                 string fileName = xElement.Element("Events").Element("EventWhenFinishedCommand").Value;
-                bool flag2 = xElement.Element("Events").Element("OpenDestinationFolderWhenFinished").Value == "true";
+                bool flag2 = chkOpenDestinationFolderWhenFinished.Checked;
                 _ = xElement.Element("Events").Element("PCOperations").Value;
                 // The destination folder is opened before the finish command is started.
                 if (flag2)
                 {
-                    Process.Start("explorer.exe", Path.GetDirectoryName(_destinationPath));
+                    Process.Start("explorer.exe", "\"" + Path.GetDirectoryName(_destinationPath) + "\"");
                 }
                 if (flag)
                 {

@@ -222,7 +222,7 @@ namespace Tools
         {
             try
             {
-                Process.Start("explorer.exe", txtDestinationPath.Text);
+                Process.Start("explorer.exe", "\"" + txtDestinationPath.Text.TrimEnd('\\') + "\"");
             }
             catch (Exception ex)
             {
@@ -250,7 +250,7 @@ namespace Tools
 
                 string destination_directory_pattern = xelement.Element("General").Element("DestinationDirectoryPattern").Value;
                 string destination_file_pattern = xelement.Element("General").Element("DestinationFilePattern").Value;
-                string destination_path = xelement.Element("General").Element("DestinationPath").Value;
+                string destination_path = txtDestinationPath.Text;
 
                 Core.PatternMaker patterns = new Core.PatternMaker();
                 patterns.format = cboDestinationFormat.SelectedValue.ToString();
@@ -589,7 +589,7 @@ namespace Tools
                 // Case-sensitive: only "true" runs the finish command.
                 bool isEventWhenFinished = xelement.Element("Events").Element("EventWhenFinished").Value == "true";
                 string EventWhenFinishedCommand = xelement.Element("Events").Element("EventWhenFinishedCommand").Value;
-                bool OpenDestinationFolderWhenFinished = xelement.Element("Events").Element("OpenDestinationFolderWhenFinished").Value == "true";
+                bool OpenDestinationFolderWhenFinished = chkOpenDestinationFolderWhenFinished.Checked;
                 string PCOperations = xelement.Element("Events").Element("PCOperations").Value;
 
                 // Open Destination Folder
@@ -597,7 +597,7 @@ namespace Tools
                 {
                     // Opens the base path from the text box, not the per-run subfolder the parts
                     // went to.
-                    Process.Start("explorer.exe", txtDestinationPath.Text);
+                    Process.Start("explorer.exe", "\"" + txtDestinationPath.Text.TrimEnd('\\') + "\"");
                 }
 
                 // Run the finishing command
@@ -781,6 +781,7 @@ namespace Tools
                 // flowing meanwhile.
                 if (audioConverter.OperationState == CSAudioConverter.OperationState.Running)
                 {
+                    _stop = true;
                     audioConverter.Cancel();
                     while (audioConverter.OperationState != CSAudioConverter.OperationState.Stopped)
                     {

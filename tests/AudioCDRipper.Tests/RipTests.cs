@@ -25,16 +25,17 @@ namespace AudioCDRipper.Tests
         }
 
         [Fact]
-        public void RipAllWritesEachTrackByThePatternsWithItsTags()
+        public void RipAllWritesEachTrackByThePatternsWithItsTagsIntoTheChosenFolder()
         {
             Ui.Sta(ui =>
             {
                 frmMain main = ToolsTests.MainWithDisc(ui, 2, 3);
                 ListView list = Ui.Get<ListView>(main, "listViewPlus1");
                 list.Items[1].SubItems[list.Columns.IndexOfKey("TagTitle")].Tag = "Second Song";
+                Ui.Get<TextBox>(main, "txtDestinationPath").Text = Path.Combine(ui.Home, "chosen") + "\\";
                 Ui.Click(main, "cmdRipAll");
 
-                string first = ToolsTests.Out(ui, "Track01.cda.mp3"), second = ToolsTests.Out(ui, "Second Song.mp3");
+                string first = ToolsTests.Out(ui, "Track01.cda.mp3", "chosen"), second = ToolsTests.Out(ui, "Second Song.mp3", "chosen");
                 Assert.Equal("mp3", Ui.Probe(first, "stream=codec_name"));
                 Assert.InRange(Ui.Duration(first), 1.9, 2.2);
                 Assert.InRange(Ui.Duration(second), 2.9, 3.2);
@@ -63,11 +64,12 @@ namespace AudioCDRipper.Tests
         }
 
         [Fact]
-        public void RipRunsTheStartAndFinishCommands()
+        public void RipRunsTheStartAndFinishCommandsAndOpensTheFolder()
         {
             Ui.Sta(ui =>
             {
                 frmMain main = ToolsTests.MainWithDisc(ui, 1);
+                Ui.Get<CheckBox>(main, "chkOpenDestinationFolderWhenFinished").Checked = true;
                 foreach (string when in new[] { "Start", "Finished" })
                 {
                     string script = Path.Combine(ui.Home, when + ".sh");

@@ -26,9 +26,9 @@ namespace AudioCDRipper.Tests
             return ui.StartMain();
         }
 
-        internal static string Out(Ui ui, string name)
+        internal static string Out(Ui ui, string name, string folder = "out")
         {
-            return Path.Combine(ui.Home, "out", "rips", name);
+            return Path.Combine(ui.Home, folder, "rips", name);
         }
 
         private static void Select(ComboBox combo, string text)
@@ -38,18 +38,19 @@ namespace AudioCDRipper.Tests
         }
 
         [Fact]
-        public void ConverterConvertsEveryListFileWithItsRowTags()
+        public void ConverterConvertsEveryListFileWithItsRowTagsIntoTheChosenFolder()
         {
             Ui.Sta(ui =>
             {
                 frmMain main = MainWithDisc(ui, 2, 3);
                 ui.OnDialog<frmAudioConverter>(() => Ui.Click(main, "btnAudioConverter"), frm =>
                 {
+                    Ui.Get<TextBox>(frm, "txtDestinationPath").Text = Path.Combine(ui.Home, "chosen") + "\\";
                     Select(Ui.Get<ComboBox>(frm, "cboSamplerate"), "22050");
                     Select(Ui.Get<ComboBox>(frm, "cboChannels"), "1");
                     Ui.Click(frm, "cmdConvert");
                 });
-                string first = Out(ui, "Track01.mp3"), second = Out(ui, "Track02.mp3");
+                string first = Out(ui, "Track01.mp3", "chosen"), second = Out(ui, "Track02.mp3", "chosen");
                 Assert.Equal("mp3", Ui.Probe(first, "stream=codec_name"));
                 Assert.Equal("22050", Ui.Probe(first, "stream=sample_rate"));
                 Assert.Equal("1", Ui.Probe(first, "stream=channels"));
@@ -143,24 +144,28 @@ namespace AudioCDRipper.Tests
         }
 
         [Fact]
-        public void CutterCutsTheFromToRange()
+        public void CutterCutsTheFromToRangeOfTheChosenFile()
         {
             Ui.Sta(ui =>
             {
                 frmMain main = MainWithDisc(ui, 6);
+                string chosen = ui.Tone("chosen.wav", 9);
                 ui.OnDialog<frmAudioCutter>(() => Ui.Click(main, "btnAudioCutter"), frm =>
                 {
                     Assert.Equal(6, Ui.Get<DateTimePicker>(frm, "timeTo1").Value.Second);
+                    ui.PickFile(chosen);
+                    Ui.Click(frm, "cmdSelectSourceFile");
+                    Assert.Equal(9, Ui.Get<DateTimePicker>(frm, "timeTo1").Value.Second);
                     Ui.Get<ComboBox>(frm, "cboDestinationFormat").SelectedValue = "AAC";
                     DateTimePicker from = Ui.Get<DateTimePicker>(frm, "timeFrom1");
                     from.Value = from.Value.Date.AddSeconds(1);
                     DateTimePicker to = Ui.Get<DateTimePicker>(frm, "timeTo1");
-                    to.Value = to.Value.Date.AddSeconds(4);
+                    to.Value = to.Value.Date.AddSeconds(8);
                     Ui.Click(frm, "cmdConvert");
                 });
-                string file = Out(ui, "Track01.aac");
+                string file = Out(ui, "chosen.aac");
                 Assert.Equal("aac", Ui.Probe(file, "stream=codec_name"));
-                Assert.InRange(Ui.Duration(file), 2.8, 3.3);
+                Assert.InRange(Ui.Duration(file), 6.8, 7.3);
             });
         }
 
@@ -181,6 +186,24 @@ namespace AudioCDRipper.Tests
                 });
                 Assert.Contains("Canceled.", log.Text);
                 Assert.False(File.Exists(Out(ui, "Track01.mp3")));
+            });
+        }
+
+        [Fact]
+        public void ClosingTheConverterMidRunConvertsNoFurtherFile()
+        {
+            Ui.Sta(ui =>
+            {
+                frmMain main = MainWithDisc(ui, 30, 2);
+                ui.OnDialog<frmAudioConverter>(() => Ui.Click(main, "btnAudioConverter"), frm =>
+                {
+                    Timer close = new Timer { Interval = 50 };
+                    close.Tick += (s, e) => { close.Stop(); frm.Close(); };
+                    close.Start();
+                    Ui.Click(frm, "cmdConvert");
+                });
+                Assert.False(File.Exists(Out(ui, "Track01.mp3")));
+                Assert.False(File.Exists(Out(ui, "Track02.mp3")));
             });
         }
 

@@ -185,6 +185,27 @@ namespace AudioCDRipper.Tests
                 throw new Exception(failure.Message, failure);
         }
 
+        /// <summary>
+        /// Answers the next file dialog with the file, typed into its file name box.
+        /// </summary>
+        public void PickFile(string file)
+        {
+            Type dialog = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+            Driven.Add(dialog);
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => dialog.IsInstanceOfType(f) && f.Visible);
+                if (form == null)
+                    return;
+                timer.Dispose();
+                Driven.Remove(dialog);
+                AllControls(form).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                AllControls(form).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            };
+            timer.Start();
+        }
+
         public static T Get<T>(object owner, string name)
         {
             Type type = owner.GetType();
