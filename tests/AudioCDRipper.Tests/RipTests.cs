@@ -118,9 +118,7 @@ namespace AudioCDRipper.Tests
             Ui.Sta(ui =>
             {
                 frmMain main = ToolsTests.MainWithDisc(ui, 240);
-                Timer close = new Timer { Interval = 300 };
-                close.Tick += (s, e) => { close.Stop(); main.Close(); };
-                close.Start();
+                Ui.After(300, main.Close);
                 Ui.Click(main, "cmdRipAll");
                 Assert.True(main.IsDisposed || !main.Visible);
                 Assert.False(File.Exists(ToolsTests.Out(ui, "Track01.cda.mp3")));
@@ -133,9 +131,7 @@ namespace AudioCDRipper.Tests
             Ui.Sta(ui =>
             {
                 frmMain main = ToolsTests.MainWithDisc(ui, 30);
-                Timer stop = new Timer { Interval = 50 };
-                stop.Tick += (s, e) => { stop.Stop(); Ui.Click(main, "cmdStop"); };
-                stop.Start();
+                Ui.After(50, () => Ui.Click(main, "cmdStop"));
                 Ui.Click(main, "cmdRipAll");
                 Assert.Contains("Canceled.", Ui.Get<TextBox>(main, "txtLog").Text);
                 Assert.False(File.Exists(ToolsTests.Out(ui, "Track01.cda.mp3")));

@@ -153,8 +153,7 @@ namespace AudioCDRipper.Tests
                 ui.OnDialog<frmAudioCutter>(() => Ui.Click(main, "btnAudioCutter"), frm =>
                 {
                     Assert.Equal(6, Ui.Get<DateTimePicker>(frm, "timeTo1").Value.Second);
-                    ui.PickFile(chosen);
-                    Ui.Click(frm, "cmdSelectSourceFile");
+                    ui.PickFile(() => Ui.Click(frm, "cmdSelectSourceFile"), chosen);
                     Assert.Equal(9, Ui.Get<DateTimePicker>(frm, "timeTo1").Value.Second);
                     Ui.Get<ComboBox>(frm, "cboDestinationFormat").SelectedValue = "AAC";
                     DateTimePicker from = Ui.Get<DateTimePicker>(frm, "timeFrom1");
@@ -179,9 +178,7 @@ namespace AudioCDRipper.Tests
                 ui.OnDialog<frmAudioConverter>(() => Ui.Click(main, "btnAudioConverter"), frm =>
                 {
                     log = Ui.Get<TextBox>(frm, "txtLog");
-                    Timer stop = new Timer { Interval = 50 };
-                    stop.Tick += (s, e) => { stop.Stop(); Ui.Click(frm, "cmdStop"); };
-                    stop.Start();
+                    Ui.After(50, () => Ui.Click(frm, "cmdStop"));
                     Ui.Click(frm, "cmdConvert");
                 });
                 Assert.Contains("Canceled.", log.Text);
@@ -197,9 +194,7 @@ namespace AudioCDRipper.Tests
                 frmMain main = MainWithDisc(ui, 30, 2);
                 ui.OnDialog<frmAudioConverter>(() => Ui.Click(main, "btnAudioConverter"), frm =>
                 {
-                    Timer close = new Timer { Interval = 50 };
-                    close.Tick += (s, e) => { close.Stop(); frm.Close(); };
-                    close.Start();
+                    Ui.After(50, frm.Close);
                     Ui.Click(frm, "cmdConvert");
                 });
                 Assert.False(File.Exists(Out(ui, "Track01.mp3")));

@@ -158,11 +158,16 @@ namespace AudioCDRipper.Tests
         /// </summary>
         public void OnDialog<T>(Action open, Action<T> drive) where T : Form
         {
+            OnDialog(typeof(T), open, form => drive((T)form));
+        }
+
+        private void OnDialog(Type type, Action open, Action<Form> drive)
+        {
             Exception failure = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => type.IsInstanceOfType(f) && f.Visible);
                 if (form == null)
                     return;
                 timer.Stop();
@@ -176,33 +181,34 @@ namespace AudioCDRipper.Tests
                 }
                 form.Close();
             };
-            Driven.Add(typeof(T));
+            Driven.Add(type);
             timer.Start();
             open();
             timer.Dispose();
-            Driven.Remove(typeof(T));
+            Driven.Remove(type);
             if (failure != null)
                 throw new Exception(failure.Message, failure);
         }
 
         /// <summary>
-        /// Answers the next file dialog with the file, typed into its file name box.
+        /// Answers the file dialog opened by action with the file, typed into its file name box.
         /// </summary>
-        public void PickFile(string file)
+        public void PickFile(Action open, string file)
         {
-            Type dialog = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
-            Driven.Add(dialog);
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            OnDialog(typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic), open, form =>
             {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => dialog.IsInstanceOfType(f) && f.Visible);
-                if (form == null)
-                    return;
-                timer.Dispose();
-                Driven.Remove(dialog);
                 AllControls(form).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
                 AllControls(form).OfType<Button>().First(b => b.Text == "Open").PerformClick();
-            };
+            });
+        }
+
+        /// <summary>
+        /// Runs action once, after the given time, while messages are pumped.
+        /// </summary>
+        public static void After(int milliseconds, Action action)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = milliseconds };
+            timer.Tick += (s, e) => { timer.Dispose(); action(); };
             timer.Start();
         }
 
