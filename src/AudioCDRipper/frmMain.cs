@@ -559,7 +559,7 @@ namespace AudioCDRipper
         {
 
             listViewPlus1.Focus();
-            if (listViewPlus1.Items.Count < 1)
+            if (listViewPlus1.SelectedIndices.Count < 1)
                 return;
 
             int i = listViewPlus1.SelectedIndices[0];
@@ -736,8 +736,8 @@ namespace AudioCDRipper
         }
 
         /// <summary>
-        /// Returns false for an empty list or when the user answers No. Returns true otherwise,
-        /// including when the file exists and when an exception occurs.
+        /// Returns false for an empty list or a missing file, whose row a Yes removes. Returns true
+        /// otherwise, including when the file exists and when an exception occurs.
         /// </summary>
         private System.Boolean CheckFileExists(System.String file)
         {
@@ -752,7 +752,11 @@ namespace AudioCDRipper
                 {
                     System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("The file " + Path.GetFileName(file) + " is not exists.\r\n\r\nRemove it from the list?", "Error", System.Windows.Forms.MessageBoxButtons.YesNo);
                     if (dr == System.Windows.Forms.DialogResult.Yes)
-                        return true;
+                    {
+                        listViewPlus1.SelectedItems[0].Remove();
+                        GetListDetails();
+                        return false;
+                    }
 
                     if (dr == System.Windows.Forms.DialogResult.No)
                         return false;
@@ -821,10 +825,11 @@ namespace AudioCDRipper
 
 
                     // Any current playback is stopped and waited for before a new file is opened
-                    // on the same player.
+                    // on the same player. The flag keeps that stop's PlayDone from moving on.
                     if (audioPlayer1.PlayingState != PlayingState.Stop)
                     {
                         audioPlayer1.Resume();
+                        this._stopped_play_click = true;
                         audioPlayer1.Stop();
                         while (audioPlayer1.PlayingState != PlayingState.Stop)
                         {
@@ -1696,9 +1701,8 @@ namespace AudioCDRipper
 
 
                 this.txtDestinationPath.Text = OptionsXml.Element("General").Element("DestinationPath").Value;
-                // An empty DestinationPath makes Substring throw. The catch then skips the event
-                // settings below.
-                if (this.txtDestinationPath.Text.Substring(this.txtDestinationPath.Text.Length - 1, 1) != "\\")
+                // An empty DestinationPath stays empty.
+                if (this.txtDestinationPath.Text != "" && this.txtDestinationPath.Text.Substring(this.txtDestinationPath.Text.Length - 1, 1) != "\\")
                 {
                     this.txtDestinationPath.Text = this.txtDestinationPath.Text + "\\";
                 }
@@ -1824,9 +1828,8 @@ namespace AudioCDRipper
 
                         audioCDRipper.TagTitle = item.SubItems[listViewPlus1.Columns.IndexOfKey("TagTitle")].Tag.ToString();
                         audioCDRipper.TagComment = item.SubItems[listViewPlus1.Columns.IndexOfKey("TagComment")].Tag.ToString();
-                        // TagNum must hold a whole number. A non-numeric value throws here, the
-                        // catch logs it, and no tags are written for this file.
-                        audioCDRipper.TagTrack = uint.Parse(item.SubItems[listViewPlus1.Columns.IndexOfKey("TagNum")].Tag.ToString());
+                        // A TagNum that is not a whole number writes no track number.
+                        audioCDRipper.TagTrack = uint.TryParse(item.SubItems[listViewPlus1.Columns.IndexOfKey("TagNum")].Tag.ToString(), out uint track) ? track : 0;
                         audioCDRipper.TagAlbum = item.SubItems[listViewPlus1.Columns.IndexOfKey("TagAlbum")].Tag.ToString();
                         // Artist and genre are appended to lists. Each track has its own ripper,
                         // so entries from one track do not carry over to the next.

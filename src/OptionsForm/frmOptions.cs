@@ -307,9 +307,8 @@ namespace OptionsForm
                 txtDestinationPath.Text = xml.Element("General").Element("DestinationPath").Value;
                 txtDestinationDirectoryPattern.Text = xml.Element("General").Element("DestinationDirectoryPattern").Value;
                 txtDestinationFilePattern.Text = xml.Element("General").Element("DestinationFilePattern").Value;
-                // A stored empty DestinationPath makes Substring throw here, so nothing below this
-                // line is loaded.
-                if (txtDestinationPath.Text.Substring(txtDestinationPath.Text.Length - 1, 1) != @"\")
+                // A stored empty DestinationPath stays empty.
+                if (txtDestinationPath.Text != "" && txtDestinationPath.Text.Substring(txtDestinationPath.Text.Length - 1, 1) != @"\")
                 {
                     txtDestinationPath.Text = txtDestinationPath.Text + @"\";
                 }
@@ -320,7 +319,10 @@ namespace OptionsForm
                 cboDefaultPlayer.SelectedIndex = int.Parse(xml.Element("Player").Element("DefaultPlayer").Value);
                 cboPlayerMode.Text = xml.Element("Player").Element("PlayerMode").Value;
                 cboPlayerDecodeMode.Text = xml.Element("Player").Element("PlayerDecodeMode").Value;
-                cboPlayerAudioDevice.SelectedIndex = int.Parse(xml.Element("Player").Element("PlayerAudioDeviceIndex").Value);
+                // An index past the current device list keeps the default device the mode chose.
+                int device = int.Parse(xml.Element("Player").Element("PlayerAudioDeviceIndex").Value);
+                if (device < cboPlayerAudioDevice.Items.Count)
+                    cboPlayerAudioDevice.SelectedIndex = device;
                 cboPlayerSamplerate.Text = xml.Element("Player").Element("PlayerSamplerate").Value;
                 cboPlayerBits.Text = xml.Element("Player").Element("PlayerBits").Value;
                 cboPlayerChannels.Text = xml.Element("Player").Element("PlayerChannels").Value;
@@ -652,33 +654,33 @@ namespace OptionsForm
         private void txtStartWhenNoiseVal_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Char.IsDigit accepts any Unicode decimal digit, not just 0-9. Every other typed
-            // character, control characters included, is discarded.
-            e.Handled = !Char.IsDigit(e.KeyChar);
+            // character but Backspace and the other control keys is discarded.
+            e.Handled = !Char.IsDigit(e.KeyChar) && !Char.IsControl(e.KeyChar);
         }
 
         private void txtStopWhenSilenceVal_KeyPress(object sender, KeyPressEventArgs e)
         {
-            e.Handled = !Char.IsDigit(e.KeyChar);
+            e.Handled = !Char.IsDigit(e.KeyChar) && !Char.IsControl(e.KeyChar);
         }
 
         private void txtStopWhenSilenceSeconds_KeyPress(object sender, KeyPressEventArgs e)
         {
-            e.Handled = !Char.IsDigit(e.KeyChar);
+            e.Handled = !Char.IsDigit(e.KeyChar) && !Char.IsControl(e.KeyChar);
         }
 
         private void txtVisualizationBarSpacing_KeyPress(object sender, KeyPressEventArgs e)
         {
-            e.Handled = !Char.IsDigit(e.KeyChar);
+            e.Handled = !Char.IsDigit(e.KeyChar) && !Char.IsControl(e.KeyChar);
         }
 
         private void txtVisualizationBarCount_KeyPress(object sender, KeyPressEventArgs e)
         {
-            e.Handled = !Char.IsDigit(e.KeyChar);
+            e.Handled = !Char.IsDigit(e.KeyChar) && !Char.IsControl(e.KeyChar);
         }
 
         private void txtVisualizationInterval_KeyPress(object sender, KeyPressEventArgs e)
         {
-            e.Handled = !Char.IsDigit(e.KeyChar);
+            e.Handled = !Char.IsDigit(e.KeyChar) && !Char.IsControl(e.KeyChar);
         }
 
         private void cboPlayerMode_SelectedIndexChanged(object sender, EventArgs e)
@@ -956,7 +958,7 @@ namespace OptionsForm
         {
             // The same digit-only rule applies to the year. Only typed characters are filtered
             // here.
-            e.Handled = !Char.IsDigit(e.KeyChar);
+            e.Handled = !Char.IsDigit(e.KeyChar) && !Char.IsControl(e.KeyChar);
         }
     }
 }

@@ -126,9 +126,8 @@ namespace Tools
                 cboChannels.Text = x.Element("General").Element("Channels").Value;
                 cboBits.Text = x.Element("General").Element("Bits").Value;
                 txtDestinationPath.Text = x.Element("General").Element("DestinationPath").Value;
-                // An empty DestinationPath makes Substring throw. The catch then skips the
-                // remaining lines, so the checkbox and cboPCOperations keep their current values.
-                if (txtDestinationPath.Text.Substring(txtDestinationPath.Text.Length - 1, 1) != "\\")
+                // An empty DestinationPath stays empty.
+                if (txtDestinationPath.Text != "" && txtDestinationPath.Text.Substring(txtDestinationPath.Text.Length - 1, 1) != "\\")
                 {
                     txtDestinationPath.Text += "\\";
                 }
@@ -331,10 +330,8 @@ namespace Tools
                     {
                         audioConverter.TagTitle = item.SubItems[_listView.Columns.IndexOfKey("TagTitle")].Tag.ToString();
                         audioConverter.TagComment = item.SubItems[_listView.Columns.IndexOfKey("TagComment")].Tag.ToString();
-                        // uint.Parse throws on an empty or non-numeric track number. The catch
-                        // below then skips SetID3Tags, even though title and comment are already
-                        // assigned.
-                        audioConverter.TagTrack = uint.Parse(item.SubItems[_listView.Columns.IndexOfKey("TagNum")].Tag.ToString());
+                        // An empty or non-numeric track number writes no track number.
+                        audioConverter.TagTrack = uint.TryParse(item.SubItems[_listView.Columns.IndexOfKey("TagNum")].Tag.ToString(), out uint track) ? track : 0;
                         audioConverter.TagAlbum = item.SubItems[_listView.Columns.IndexOfKey("TagAlbum")].Tag.ToString();
                         // Add appends to TagArtists. A fresh converter is made per file, so each
                         // file gets only its own artist.
@@ -522,6 +519,11 @@ namespace Tools
             catch (Exception ex)
             {
                 Funs.AddExceptionToLog(ex);
+                // A run that ends in an error releases its converter and can be started again.
+                if (audioConverter != null)
+                    audioConverter.Dispose();
+                audioConverter = null;
+                cmdConvert.Enabled = true;
             }
         }
 

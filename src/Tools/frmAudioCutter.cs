@@ -195,7 +195,7 @@ namespace Tools
                 cboBits.Text = options.Element("General").Element("Bits").Value;
                 txtDestinationPath.Text = options.Element("General").Element("DestinationPath").Value;
 
-                if (txtDestinationPath.Text.Substring(txtDestinationPath.Text.Length - 1, 1) != "\\")
+                if (txtDestinationPath.Text != "" && txtDestinationPath.Text.Substring(txtDestinationPath.Text.Length - 1, 1) != "\\")
                 {
                     txtDestinationPath.Text = txtDestinationPath.Text + "\\";
                 }
@@ -390,7 +390,7 @@ namespace Tools
                     {
                         audioConverter.TagTitle = item.SubItems[_listView.Columns.IndexOfKey("TagTitle")].Tag.ToString();
                         audioConverter.TagComment = item.SubItems[_listView.Columns.IndexOfKey("TagComment")].Tag.ToString();
-                        audioConverter.TagTrack = uint.Parse(item.SubItems[_listView.Columns.IndexOfKey("TagNum")].Tag.ToString());
+                        audioConverter.TagTrack = uint.TryParse(item.SubItems[_listView.Columns.IndexOfKey("TagNum")].Tag.ToString(), out uint track) ? track : 0;
                         audioConverter.TagAlbum = item.SubItems[_listView.Columns.IndexOfKey("TagAlbum")].Tag.ToString();
                         audioConverter.TagArtists.Add(item.SubItems[_listView.Columns.IndexOfKey("TagArtist")].Tag.ToString());
                         audioConverter.TagYear = item.SubItems[_listView.Columns.IndexOfKey("TagYear")].Tag.ToString();
@@ -578,6 +578,11 @@ namespace Tools
             catch (Exception ex)
             {
                 Core.Funs.AddExceptionToLog(ex);
+                // A run that ends in an error releases its converter and can be started again.
+                if (audioConverter != null)
+                    audioConverter.Dispose();
+                audioConverter = null;
+                cmdConvert.Enabled = true;
             }
         }
 

@@ -371,10 +371,8 @@ namespace Tools
                 {
                     audioConverter.TagTitle = listViewItem.SubItems[_listView.Columns.IndexOfKey("TagTitle")].Tag.ToString();
                     audioConverter.TagComment = listViewItem.SubItems[_listView.Columns.IndexOfKey("TagComment")].Tag.ToString();
-                    // uint.Parse throws on an empty or non-numeric track number. The catch then
-                    // skips the remaining tags and SetID3Tags, though the values set above stay on
-                    // the converter.
-                    audioConverter.TagTrack = uint.Parse(listViewItem.SubItems[_listView.Columns.IndexOfKey("TagNum")].Tag.ToString());
+                    // An empty or non-numeric track number writes no track number.
+                    audioConverter.TagTrack = uint.TryParse(listViewItem.SubItems[_listView.Columns.IndexOfKey("TagNum")].Tag.ToString(), out uint track) ? track : 0;
                     audioConverter.TagAlbum = listViewItem.SubItems[_listView.Columns.IndexOfKey("TagAlbum")].Tag.ToString();
                     audioConverter.TagArtists.Add(listViewItem.SubItems[_listView.Columns.IndexOfKey("TagArtist")].Tag.ToString());
                     audioConverter.TagYear = listViewItem.SubItems[_listView.Columns.IndexOfKey("TagYear")].Tag.ToString();
@@ -532,6 +530,11 @@ namespace Tools
             catch (Exception ex)
             {
                 Core.Funs.AddExceptionToLog(ex);
+                // A run that ends in an error releases its converter and can be started again.
+                if (audioConverter != null)
+                    audioConverter.Dispose();
+                audioConverter = null;
+                cmdJoin.Enabled = true;
             }
         }
 

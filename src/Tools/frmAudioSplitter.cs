@@ -128,8 +128,8 @@ namespace Tools
                 cboChannels.Text = xelement.Element("General").Element("Channels").Value;
                 cboBits.Text = xelement.Element("General").Element("Bits").Value;
                 txtDestinationPath.Text = xelement.Element("General").Element("DestinationPath").Value;
-                // An empty DestinationPath throws here and skips the two Events settings below.
-                if (txtDestinationPath.Text.Substring(txtDestinationPath.Text.Length - 1, 1) != "\\")
+                // An empty DestinationPath stays empty.
+                if (txtDestinationPath.Text != "" && txtDestinationPath.Text.Substring(txtDestinationPath.Text.Length - 1, 1) != "\\")
                 {
                     txtDestinationPath.Text = txtDestinationPath.Text + "\\";
                 }
@@ -326,9 +326,8 @@ namespace Tools
                 {
                     audioConverter.TagTitle = item.SubItems[_listView.Columns.IndexOfKey("TagTitle")].Tag.ToString();
                     audioConverter.TagComment = item.SubItems[_listView.Columns.IndexOfKey("TagComment")].Tag.ToString();
-                    // A non-numeric track value throws here, and the remaining tags and SetID3Tags
-                    // are skipped for this part.
-                    audioConverter.TagTrack = uint.Parse(item.SubItems[_listView.Columns.IndexOfKey("TagNum")].Tag.ToString());
+                    // A non-numeric track value writes no track number.
+                    audioConverter.TagTrack = uint.TryParse(item.SubItems[_listView.Columns.IndexOfKey("TagNum")].Tag.ToString(), out uint track) ? track : 0;
                     audioConverter.TagAlbum = item.SubItems[_listView.Columns.IndexOfKey("TagAlbum")].Tag.ToString();
                     audioConverter.TagArtists.Add(item.SubItems[_listView.Columns.IndexOfKey("TagArtist")].Tag.ToString());
                     audioConverter.TagYear = item.SubItems[_listView.Columns.IndexOfKey("TagYear")].Tag.ToString();
@@ -525,6 +524,11 @@ namespace Tools
             catch (Exception ex)
             {
                 Core.Funs.AddExceptionToLog(ex);
+                // A run that ends in an error releases its converter and can be started again.
+                if (audioConverter != null)
+                    audioConverter.Dispose();
+                audioConverter = null;
+                cmdSplit.Enabled = true;
             }
         }
         private void cmdPause_Click(object sender, EventArgs e)
@@ -613,8 +617,8 @@ namespace Tools
         }
         private void cboParts_KeyPress(object sender, KeyPressEventArgs e)
         {          
-                // Rejects every non-digit key, Backspace included.
-                e.Handled = !char.IsDigit(e.KeyChar);       
+                // Rejects every non-digit key but Backspace and the other control keys.
+                e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);       
         }
         public void CreateSplitter(string SourceFile)
         {

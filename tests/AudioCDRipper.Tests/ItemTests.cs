@@ -40,6 +40,9 @@ namespace AudioCDRipper.Tests
         {
             Ui.Sta(ui =>
             {
+                frmMain main = ToolsTests.MainWithDisc(ui, 1);
+                Ui.Get<ListView>(main, "listViewPlus1").Items[0].Selected = false;
+                Ui.Click(main, "btnSaveAs");
                 string source = ui.Tone("copy/source.wav", 3);
                 string dest = Path.Combine(ui.Home, "copy", "dest.wav");
                 frmFileCopy frm = new frmFileCopy();

@@ -22,8 +22,10 @@ namespace AudioCDRipper.Tests
                     Ui.Get<CheckBox>(frm, "chkDisplayPlayer").Checked = true;
                     Ui.Get<Button>(frm, "cmdVisualizationColorMax").BackColor = Color.Blue;
                     Ui.Get<TextBox>(frm, "txtFreeDBSiteAddress").Text = "127.0.0.1:8765";
+                    Ui.Get<TextBox>(frm, "txtDestinationPath").Text = "";
                     Ui.Click(frm, "cmdOK");
                 });
+                ui.SetOption("Player", "PlayerAudioDeviceIndex", "3");
                 Assert.Equal("OGG", ui.Options().Element("General").Element("DestinationFormat").Value);
                 Assert.Equal("true", ui.Options().Element("Player").Element("DisplayPlayer").Value);
                 Assert.Equal("", ui.Options().Element("Registration").Value);
@@ -37,6 +39,8 @@ namespace AudioCDRipper.Tests
                     Assert.Equal("[item_index] [tag_title].[destination_format]", Ui.Get<TextBox>(frm, "txtDestinationFilePattern").Text);
                     Assert.Equal(Color.Blue.ToArgb(), Ui.Get<Button>(frm, "cmdVisualizationColorMax").BackColor.ToArgb());
                     Assert.Equal("127.0.0.1:8765", Ui.Get<TextBox>(frm, "txtFreeDBSiteAddress").Text);
+                    Assert.Equal("", Ui.Get<TextBox>(frm, "txtDestinationPath").Text);
+                    Assert.Equal(0, Ui.Get<ComboBox>(frm, "cboPlayerAudioDevice").SelectedIndex);
 
                     Ui.Click(frm, "cmdRestoreDefault");
                     Assert.Equal("MP3", Ui.Get<ComboBox>(frm, "cboDestinationFormat").SelectedValue);

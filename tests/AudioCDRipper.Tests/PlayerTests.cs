@@ -58,6 +58,29 @@ namespace AudioCDRipper.Tests
         }
 
         [Fact]
+        public void PlayOnAnotherRowWhilePlayingPlaysThatRow()
+        {
+            Ui.Sta(ui =>
+            {
+                frmMain main = ToolsTests.MainWithDisc(ui, 5, 5);
+                ListView list = Ui.Get<ListView>(main, "listViewPlus1");
+                AudioPlayer player = Ui.Get<AudioPlayer>(main, "audioPlayer1");
+                list.Items[0].Selected = false;
+                list.Items[1].Selected = true;
+                Ui.Click(main, "cmdPlay");
+                list.Items[1].Selected = false;
+                list.Items[0].Selected = true;
+                // Should the stop's PlayDone start the next row, the click would wait for ever
+                // for a stop: the timer gives it one.
+                using (new System.Threading.Timer(_ => typeof(AudioPlayer).GetProperty("PlayingState").SetValue(player, PlayingState.Stop), null, 5000, -1))
+                    Ui.Click(main, "cmdPlay");
+                Assert.Equal(0, Selected(list));
+                Assert.EndsWith("Track01.wav", player.FileName);
+                Assert.Equal(PlayingState.Play, player.PlayingState);
+            });
+        }
+
+        [Fact]
         public void AFileThatCannotBeOpenedIsRefused()
         {
             Ui.Sta(ui =>

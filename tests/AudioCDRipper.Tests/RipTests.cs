@@ -32,11 +32,13 @@ namespace AudioCDRipper.Tests
                 frmMain main = ToolsTests.MainWithDisc(ui, 2, 3);
                 ListView list = Ui.Get<ListView>(main, "listViewPlus1");
                 list.Items[1].SubItems[list.Columns.IndexOfKey("TagTitle")].Tag = "Second Song";
+                list.Items[0].SubItems[list.Columns.IndexOfKey("TagNum")].Tag = "";
                 Ui.Get<TextBox>(main, "txtDestinationPath").Text = Path.Combine(ui.Home, "chosen") + "\\";
                 Ui.Click(main, "cmdRipAll");
 
                 string first = ToolsTests.Out(ui, "Track01.cda.mp3", "chosen"), second = ToolsTests.Out(ui, "Second Song.mp3", "chosen");
                 Assert.Equal("mp3", Ui.Probe(first, "stream=codec_name"));
+                Assert.Equal("Track01.cda", Ui.Probe(first, "format_tags=title"));
                 Assert.InRange(Ui.Duration(first), 1.9, 2.2);
                 Assert.InRange(Ui.Duration(second), 2.9, 3.2);
                 Assert.Equal("Second Song", Ui.Probe(second, "format_tags=title"));

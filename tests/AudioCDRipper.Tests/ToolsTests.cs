@@ -125,8 +125,11 @@ namespace AudioCDRipper.Tests
                 ListView list = Ui.Get<ListView>(main, "listViewPlus1");
                 list.Items[0].Selected = false;
                 list.Items[1].Selected = true;
+                list.Items[1].SubItems[list.Columns.IndexOfKey("TagNum")].Tag = "";
+                list.Items[1].SubItems[list.Columns.IndexOfKey("TagAlbum")].Tag = "Album";
                 ui.OnDialog<frmAudioSplitter>(() => Ui.Click(main, "btnAudioSplitter"), frm =>
                 {
+                    Ui.Get<TextBox>(frm, "txtDestinationPath").Text = Path.Combine(ui.Home, "chosen") + "\\";
                     Ui.Get<ComboBox>(frm, "cboDestinationFormat").SelectedValue = "OGG";
                     Ui.Get<ComboBox>(frm, "cboParts").Text = "3";
                     frm.CreateSplitter(list.Items[1].SubItems[list.Columns.IndexOfKey("File")].Text);
@@ -136,8 +139,9 @@ namespace AudioCDRipper.Tests
                 });
                 for (int part = 1; part <= 3; part++)
                 {
-                    string file = Out(ui, part + "_Track02.ogg");
+                    string file = Out(ui, part + "_Track02.ogg", "chosen");
                     Assert.Equal("vorbis", Ui.Probe(file, "stream=codec_name"));
+                    Assert.Equal("Album", Ui.Probe(file, "stream_tags=album"));
                     Assert.InRange(Ui.Duration(file), 1.9, 2.2);
                 }
             });
@@ -154,6 +158,7 @@ namespace AudioCDRipper.Tests
                 {
                     Assert.Equal(6, Ui.Get<DateTimePicker>(frm, "timeTo1").Value.Second);
                     ui.PickFile(() => Ui.Click(frm, "cmdSelectSourceFile"), chosen);
+                    Ui.Get<TextBox>(frm, "txtDestinationPath").Text = Path.Combine(ui.Home, "chosen") + "\\";
                     Assert.Equal(9, Ui.Get<DateTimePicker>(frm, "timeTo1").Value.Second);
                     Ui.Get<ComboBox>(frm, "cboDestinationFormat").SelectedValue = "AAC";
                     DateTimePicker from = Ui.Get<DateTimePicker>(frm, "timeFrom1");
@@ -162,7 +167,7 @@ namespace AudioCDRipper.Tests
                     to.Value = to.Value.Date.AddSeconds(8);
                     Ui.Click(frm, "cmdConvert");
                 });
-                string file = Out(ui, "chosen.aac");
+                string file = Out(ui, "chosen.aac", "chosen");
                 Assert.Equal("aac", Ui.Probe(file, "stream=codec_name"));
                 Assert.InRange(Ui.Duration(file), 6.8, 7.3);
             });
