@@ -177,7 +177,7 @@ namespace AudioCDRipper
             this.lblEmptyListViewMessage = new System.Windows.Forms.Label();
             this.listViewPlus1 = new ListViewPlusLib.ListViewPlus();
             this.pnlPlayerLength = new System.Windows.Forms.Panel();
-            this.GunsNRosesGuitarist = new System.Windows.Forms.Label();
+            this.lblPositionSeparator = new System.Windows.Forms.Label();
             this.lblPositionTotal = new System.Windows.Forms.Label();
             this.lblPositionCurrent = new System.Windows.Forms.Label();
             this.audioVisualization1 = new CSAudioPlayer.AudioVisualization();
@@ -1500,7 +1500,7 @@ namespace AudioCDRipper
             // pnlPlayerLength
             // 
             this.pnlPlayerLength.BackColor = System.Drawing.Color.Black;
-            this.pnlPlayerLength.Controls.Add(this.GunsNRosesGuitarist);
+            this.pnlPlayerLength.Controls.Add(this.lblPositionSeparator);
             this.pnlPlayerLength.Controls.Add(this.lblPositionTotal);
             this.pnlPlayerLength.Controls.Add(this.lblPositionCurrent);
             this.pnlPlayerLength.Location = new System.Drawing.Point(486, 18);
@@ -1508,16 +1508,16 @@ namespace AudioCDRipper
             this.pnlPlayerLength.Size = new System.Drawing.Size(147, 27);
             this.pnlPlayerLength.TabIndex = 1;
             // 
-            // GunsNRosesGuitarist
+            // lblPositionSeparator
             // 
-            this.GunsNRosesGuitarist.AutoSize = true;
-            this.GunsNRosesGuitarist.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.GunsNRosesGuitarist.ForeColor = System.Drawing.Color.Green;
-            this.GunsNRosesGuitarist.Location = new System.Drawing.Point(69, 5);
-            this.GunsNRosesGuitarist.Name = "GunsNRosesGuitarist";
-            this.GunsNRosesGuitarist.Size = new System.Drawing.Size(12, 16);
-            this.GunsNRosesGuitarist.TabIndex = 188;
-            this.GunsNRosesGuitarist.Text = "/";
+            this.lblPositionSeparator.AutoSize = true;
+            this.lblPositionSeparator.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.lblPositionSeparator.ForeColor = System.Drawing.Color.Green;
+            this.lblPositionSeparator.Location = new System.Drawing.Point(69, 5);
+            this.lblPositionSeparator.Name = "lblPositionSeparator";
+            this.lblPositionSeparator.Size = new System.Drawing.Size(12, 16);
+            this.lblPositionSeparator.TabIndex = 188;
+            this.lblPositionSeparator.Text = "/";
             // 
             // lblPositionTotal
             // 
@@ -1777,7 +1777,7 @@ namespace AudioCDRipper
         private ImageList imageListConverter;
         private Panel pnlItems;
         private Panel pnlPlayerLength;
-        private Label GunsNRosesGuitarist;
+        private Label lblPositionSeparator;
         private Label lblPositionTotal;
         private Label lblPositionCurrent;
         private ToolStripSeparator toolStripSeparator9;

@@ -1339,7 +1339,7 @@ namespace AudioCDRipper
                 this.audioVisualization1.Interval = int.Parse(_VisualizationInterval);
                 this.pnlPlayerLength.BackColor = this.audioVisualization1.BackColor;
                 this.lblPositionCurrent.ForeColor = this.audioVisualization1.ColorBase;
-                this.GunsNRosesGuitarist.ForeColor = this.audioVisualization1.ColorBase;
+                this.lblPositionSeparator.ForeColor = this.audioVisualization1.ColorBase;
                 this.lblPositionTotal.ForeColor = this.audioVisualization1.ColorBase;
 
                 this.pnlPlayerLength.Visible = false;
