@@ -119,7 +119,7 @@ namespace OptionsForm
                 }
                 cboDecodeMode.SelectedItem = audioConverter1.GetEnumValue(audioConverter1.DecodeMode);
 
-                foreach (string s in audioConverter1.GetACMTags(ACM_FORMAT.WAV, 1, 44100, 2, 16))
+                foreach (string s in audioConverter1.GetACMTags(ACM_FORMAT.ACM_FORMATENUMF_CONVERT, 1, 44100, 2, 16))
                 {
                     cboACMTags.Items.Add(s);
                 }

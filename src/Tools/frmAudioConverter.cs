@@ -644,14 +644,14 @@ namespace Tools
         private void frmAudioConverter_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing while a conversion is busy cancels it and stops the run, as Stop does. The
-            // close then waits, pumping messages every 100 ms, until the converter reports Neutral.
+            // close then waits, pumping messages every 100 ms, until the converter reports Ready.
             if (!(audioConverter == null))
             {
                 if (audioConverter.OperationState == OperationState.Busy)
                 {
                     _stop = true;
                     audioConverter.Cancel();
-                    while ((audioConverter.OperationState != OperationState.Neutral))
+                    while ((audioConverter.OperationState != OperationState.Ready))
                     {
                         Application.DoEvents();
                         Thread.Sleep(100);

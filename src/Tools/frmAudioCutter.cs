@@ -759,7 +759,7 @@ namespace Tools
         {
             if (!(audioConverter == null))
             {
-                if (audioConverter.OperationState == CSAudioConverter.OperationState.Converting)
+                if (audioConverter.OperationState == CSAudioConverter.OperationState.Busy)
                 {
                     audioConverter.Cancel();
 

@@ -651,12 +651,12 @@ namespace Tools
         }
         private void frmAudioJoiner_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing waits until the converter reports Free after Cancel. DoEvents keeps its
+            // Closing waits until the converter reports Ready after Cancel. DoEvents keeps its
             // events flowing in the meantime.
             if (audioConverter != null && audioConverter.OperationState == OperationState.Busy)
             {
                 audioConverter.Cancel();
-                while (audioConverter.OperationState != OperationState.Free)
+                while (audioConverter.OperationState != OperationState.Ready)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(100);

@@ -80,7 +80,7 @@ namespace Tools
                     cboDecodeMode.Items.Add(audioConverter1.GetEnumValue(decode_mode_));
                 }
                 cboDecodeMode.SelectedItem = audioConverter1.GetEnumValue(audioConverter1.DecodeMode);
-                foreach (string tag_ in audioConverter1.GetACMTags(CSAudioConverter.ACM_FORMAT.WAVE_FORMAT_1M16, 1, 44100, 2, 16))
+                foreach (string tag_ in audioConverter1.GetACMTags(CSAudioConverter.ACM_FORMAT.ACM_FORMATENUMF_CONVERT, 1, 44100, 2, 16))
                 {
                     cboACMTags.Items.Add(tag_);
                 }
@@ -781,13 +781,13 @@ namespace Tools
         {
             if (audioConverter != null)
             {
-                // Closing waits until the converter reports Stopped. DoEvents keeps messages
+                // Closing waits until the converter reports Ready. DoEvents keeps messages
                 // flowing meanwhile.
-                if (audioConverter.OperationState == CSAudioConverter.OperationState.Running)
+                if (audioConverter.OperationState == CSAudioConverter.OperationState.Busy)
                 {
                     _stop = true;
                     audioConverter.Cancel();
-                    while (audioConverter.OperationState != CSAudioConverter.OperationState.Stopped)
+                    while (audioConverter.OperationState != CSAudioConverter.OperationState.Ready)
                     {
                         Application.DoEvents();
                         Thread.Sleep(100);

@@ -13,14 +13,13 @@ namespace CSAudioConverter
     public enum Channels { _1 = 1, _2 = 2 }
     public enum DecodeMode { FFMpeg }
     /// <summary>
-    /// Which codecs GetACMTags lists; every one lists all the WAV codecs ffmpeg writes.
+    /// Which codecs GetACMTags lists; it lists all the WAV codecs ffmpeg writes.
     /// </summary>
-    public enum ACM_FORMAT { WAV, ACM_FORMATENUMF_CONVERT, WAVE_FORMAT_1M16 }
+    public enum ACM_FORMAT { ACM_FORMATENUMF_CONVERT }
     /// <summary>
-    /// The forms name the idle state Neutral, Free, Ready or Stopped, and the busy one Busy,
-    /// Converting or Running.
+    /// Ready while idle, Busy while a conversion runs.
     /// </summary>
-    public enum OperationState { Neutral = 0, Free = 0, Ready = 0, Stopped = 0, Busy = 1, Converting = 1, Running = 1 }
+    public enum OperationState { Ready = 0, Busy = 1 }
 
     public class PercentArgs : EventArgs
     {
