@@ -524,9 +524,9 @@ namespace AudioCDRipper
 
         private System.DateTime GetDateTime(TimeSpan timeSpan)
         {
-            DateTime ret = new System.DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
-            TimeSpan tms = new System.TimeSpan(1, timeSpan.Hours, timeSpan.Minutes, timeSpan.Seconds, 0);
-            return ret + tms;
+            DateTime origin = new System.DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
+            TimeSpan span = new System.TimeSpan(1, timeSpan.Hours, timeSpan.Minutes, timeSpan.Seconds, 0);
+            return origin + span;
         }
 
         /// <summary>

@@ -59,27 +59,27 @@ namespace Tools
                 // bit-depth controls and the ACM panel.
                 cboDestinationFormat.SelectedValue = "MP3";
 
-                foreach (Bitrate akTestBitrate in Enum.GetValues(typeof(Bitrate)))
+                foreach (Bitrate bitrate in Enum.GetValues(typeof(Bitrate)))
                 {
-                    cboBitrate.Items.Add(audioConverter1.GetEnumValue(akTestBitrate));
+                    cboBitrate.Items.Add(audioConverter1.GetEnumValue(bitrate));
                 }
                 cboBitrate.SelectedItem = audioConverter1.GetEnumValue(audioConverter1.Bitrate);
 
-                foreach (Samplerate akSamplerate in Enum.GetValues(typeof(Samplerate)))
+                foreach (Samplerate samplerate in Enum.GetValues(typeof(Samplerate)))
                 {
-                    cboSamplerate.Items.Add(audioConverter1.GetEnumValue(akSamplerate));
+                    cboSamplerate.Items.Add(audioConverter1.GetEnumValue(samplerate));
                 }
                 cboSamplerate.SelectedItem = audioConverter1.GetEnumValue(audioConverter1.Samplerate);
 
-                foreach (Bits akBits in Enum.GetValues(typeof(Bits)))
+                foreach (Bits bits in Enum.GetValues(typeof(Bits)))
                 {
-                    cboBits.Items.Add(audioConverter1.GetEnumValue(akBits));
+                    cboBits.Items.Add(audioConverter1.GetEnumValue(bits));
                 }
                 cboBits.SelectedItem = audioConverter1.GetEnumValue(audioConverter1.Bits);
 
-                foreach (Channels akChannels in Enum.GetValues(typeof(Channels)))
+                foreach (Channels channels in Enum.GetValues(typeof(Channels)))
                 {
-                    cboChannels.Items.Add(audioConverter1.GetEnumValue(akChannels));
+                    cboChannels.Items.Add(audioConverter1.GetEnumValue(channels));
                 }
                 cboChannels.SelectedItem = audioConverter1.GetEnumValue(audioConverter1.Channels);
 
@@ -89,9 +89,9 @@ namespace Tools
                 }
                 cboDecodeMode.SelectedItem = audioConverter1.GetEnumValue(audioConverter1.DecodeMode);
 
-                foreach (String akACMTag in audioConverter1.GetACMTags(ACM_FORMAT.ACM_FORMATENUMF_CONVERT, 1, 44100, 2, 16))
+                foreach (String tag in audioConverter1.GetACMTags(ACM_FORMAT.ACM_FORMATENUMF_CONVERT, 1, 44100, 2, 16))
                 {
-                    cboACMTags.Items.Add(akACMTag);
+                    cboACMTags.Items.Add(tag);
                 }
                 // Setting Text on this drop-down list selects the matching item. That fires
                 // cboACMTags_SelectedIndexChanged, which fills cboACMFormats.
@@ -168,9 +168,9 @@ namespace Tools
             try
             {
                 cboACMFormats.Items.Clear();
-                foreach (String akFormat in audioConverter1.GetACMFormats(cboACMTags.Text))
+                foreach (String format in audioConverter1.GetACMFormats(cboACMTags.Text))
                 {
-                    cboACMFormats.Items.Add(akFormat);
+                    cboACMFormats.Items.Add(format);
                 }
                 // If GetACMFormats returns nothing, setting index 0 throws and is only logged,
                 // leaving the formats list empty.
@@ -253,42 +253,42 @@ namespace Tools
             {
                 // Options.xml is read again for every file, so edits to the patterns between files
                 // take effect within a run.
-                XElement x = XElement.Load(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Torsavan\\" + App.AppName + "\\Options.xml");
-                String destinationDirectoryPattern = x.Element("General").Element("DestinationDirectoryPattern").Value;
-                String destinationDirectoryFilePattern = x.Element("General").Element("DestinationFilePattern").Value;
+                XElement xelement = XElement.Load(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Torsavan\\" + App.AppName + "\\Options.xml");
+                String destinationDirectoryPattern = xelement.Element("General").Element("DestinationDirectoryPattern").Value;
+                String destinationFilePattern = xelement.Element("General").Element("DestinationFilePattern").Value;
                 String destinationPath = txtDestinationPath.Text;
 
-                PatternMaker _patternMaker = new PatternMaker();
-                _patternMaker.format = cboDestinationFormat.SelectedValue.ToString();
-                _patternMaker.source = SourceMediaFile;
+                PatternMaker patternMaker = new PatternMaker();
+                patternMaker.format = cboDestinationFormat.SelectedValue.ToString();
+                patternMaker.source = SourceMediaFile;
                 if (_destinationDirectory == "")
                 {
-                    _destinationDirectory = _patternMaker.replacer(destinationDirectoryPattern);
+                    _destinationDirectory = patternMaker.replacer(destinationDirectoryPattern);
                 }
-                String destinationFileName = _patternMaker.replacer(destinationDirectoryFilePattern);
+                String destinationFileName = patternMaker.replacer(destinationFilePattern);
 
-                String destinationFile = "";
+                String destinationDirectory = "";
                 // The base path and the pattern directory each get a trailing backslash before
                 // joining. An empty value throws, and the method returns "".
                 if (destinationPath.Substring(destinationPath.Length - 1, 1) != "\\")
                 {
                     destinationPath += "\\";
                 }
-                destinationFile += destinationPath;
-                destinationFile += _destinationDirectory;
-                if (destinationFile.Substring(destinationFile.Length - 1, 1) != "\\")
+                destinationDirectory += destinationPath;
+                destinationDirectory += _destinationDirectory;
+                if (destinationDirectory.Substring(destinationDirectory.Length - 1, 1) != "\\")
                 {
-                    destinationFile += "\\";
+                    destinationDirectory += "\\";
                 }
-                if (System.IO.Directory.Exists(destinationFile))
+                if (System.IO.Directory.Exists(destinationDirectory))
                 {
                     Console.WriteLine("That path exists already.");
                 }
                 // CreateDirectory does nothing when the directory already exists, so the check
                 // above only writes to the console.
-                Directory.CreateDirectory(destinationFile);
+                Directory.CreateDirectory(destinationDirectory);
 
-                return destinationFile + destinationFileName;
+                return destinationDirectory + destinationFileName;
             }
             catch (Exception ex)
             {
@@ -422,7 +422,7 @@ namespace Tools
                         // itemindex when the event fires, so it sees the current file's index.
                         prgTotal.Value = e.Number + (itemindex * 100);
                         lblProgressTotalItems.Text = "Item " + (itemindex + 1) + " / " + (prgTotal.Maximum / 100);
-                        lblProgressTotalPercent.Text = (Math.Round(((double)(100 * prgTotal.Value) / (double)prgTotal.Maximum))).ToString() + "%";
+                        lblProgressTotalPercent.Text = (Math.Round(((double)(100 * prgTotal.Value) / prgTotal.Maximum))).ToString() + "%";
                         if (!_stop)
                         {
                             // Once Stop is requested, the per-file bar stops moving while the

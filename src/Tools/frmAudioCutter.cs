@@ -481,8 +481,8 @@ namespace Tools
                     audioConverter.ConvertProgress += delegate (object s, CSAudioConverter.PercentArgs e)
                     {
                         prgTotal.Value = e.Number + (itemindex * 100);
-                        lblProgressTotalItems.Text = "Item " + (int)(itemindex + 1)
-                            + " / " + (int)(prgTotal.Maximum / 100);
+                        lblProgressTotalItems.Text = "Item " + (itemindex + 1)
+                            + " / " + (prgTotal.Maximum / 100);
 
                         lblProgressTotalPercent.Text =
                             Math.Round((double)(100 * prgTotal.Value) / prgTotal.Maximum)

@@ -182,15 +182,15 @@ namespace Tools
                 cboDestinationFormat.DataSource = list;
                 // MP3 is the default until LoadDefaultOptions replaces it with the saved format.
                 cboDestinationFormat.SelectedValue = "MP3";
-                foreach (Bitrate item in Enum.GetValues(typeof(Bitrate)))
+                foreach (Bitrate bitrate in Enum.GetValues(typeof(Bitrate)))
                 {
-                    cboBitrate.Items.Add(audioConverter1.GetEnumValue(item));
+                    cboBitrate.Items.Add(audioConverter1.GetEnumValue(bitrate));
                 }
                 cboBitrate.SelectedItem = audioConverter1.GetEnumValue(audioConverter1.Bitrate);
 
-                foreach (Samplerate item2 in Enum.GetValues(typeof(Samplerate)))
+                foreach (Samplerate samplerate in Enum.GetValues(typeof(Samplerate)))
                 {
-                    cboSamplerate.Items.Add(audioConverter1.GetEnumValue(item2));
+                    cboSamplerate.Items.Add(audioConverter1.GetEnumValue(samplerate));
                 }
 
                 cboSamplerate.SelectedItem = audioConverter1.GetEnumValue(audioConverter1.Samplerate);
@@ -216,9 +216,9 @@ namespace Tools
 
                 cboDecodeMode.SelectedItem = audioConverter1.GetEnumValue(audioConverter1.DecodeMode);
 
-                foreach (string item3 in audioConverter1.GetACMTags(ACM_FORMAT.ACM_FORMATENUMF_CONVERT, 1, 44100, 2, 16))
+                foreach (string tag in audioConverter1.GetACMTags(ACM_FORMAT.ACM_FORMATENUMF_CONVERT, 1, 44100, 2, 16))
                 {
-                    cboACMTags.Items.Add(item3);
+                    cboACMTags.Items.Add(tag);
                 }
 
                 // On a drop-down list, setting Text selects the matching item. This raises
@@ -234,9 +234,9 @@ namespace Tools
                 lblTotalFiles.Text = _sourceFiles.Files.Count.ToString();
                 lblTotalLength.Text = _sourceFiles.TotalTime.ToString("hh\\:mm\\:ss");
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
-                Core.Funs.AddExceptionToLog(ex2);
+                Core.Funs.AddExceptionToLog(ex);
             }
         }
         private void LoadDefaultOptions()
@@ -348,10 +348,10 @@ namespace Tools
         {
             try
             {
-                string str2 = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString();
+                string time = DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString();
                 // Lines look like "<short date> <short time>:message", one per line. Only the
                 // message part goes to the shared log.
-                textBox.Text = textBox.Text + str2 + ":" + str + Environment.NewLine;
+                textBox.Text = textBox.Text + time + ":" + str + Environment.NewLine;
                 Core.Funs.AddStringToLog(str);
             }
             catch (Exception ex)
@@ -428,12 +428,9 @@ namespace Tools
                 audioConverter.Bits = (Bits)Enum.Parse(typeof(Bits), cboBits.Text);
                 audioConverter.Channels = (Channels)Enum.Parse(typeof(Channels), cboChannels.Text);
                 audioConverter.SourceFiles.Clear();
-                int num = 0;
-
                 foreach (string file in _sourceFiles.Files)
                 {
                     audioConverter.SourceFiles.Add(new Options.Core.SourceFile(file));
-                    num++;
                 }
                 // Handlers are attached to a converter created for this join alone, which is
                 // disposed afterwards, so they never pile up across joins.
@@ -445,7 +442,7 @@ namespace Tools
                     // = 47%.
                     prgTotal.Value = e.Number + e.Track * 100;
                     lblProgressTotalItems.Text = "Item " + (e.Track + 1) + " / " + prgTotal.Maximum / 100;
-                    lblProgressTotalPercent.Text = Math.Round((double)(100 * prgTotal.Value) / (double)prgTotal.Maximum) + "%";
+                    lblProgressTotalPercent.Text = Math.Round((double)(100 * prgTotal.Value) / prgTotal.Maximum) + "%";
                     // After Stop, the per-file bar is left where it was, while the total bar keeps
                     // following events.
                     if (!_stop)
@@ -576,12 +573,12 @@ namespace Tools
             try
             {
                 XElement xElement = XElement.Load(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Torsavan\\" + Core.App.AppName + "\\Options.xml");
-                bool flag = xElement.Element("Events").Element("EventWhenStart").Value == "true";
-                string fileName = xElement.Element("Events").Element("EventWhenStartCommand").Value;
+                bool eventWhenStart = xElement.Element("Events").Element("EventWhenStart").Value == "true";
+                string eventWhenStartCommand = xElement.Element("Events").Element("EventWhenStartCommand").Value;
                 _ = xElement.Element("Events").Element("PCOperations").Value;
-                if (flag)
+                if (eventWhenStart)
                 {
-                    Process.Start(fileName);
+                    Process.Start(eventWhenStartCommand);
                 }
 
 
@@ -597,18 +594,18 @@ namespace Tools
             try
             {
                 XElement xElement = XElement.Load(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Torsavan\\" + Core.App.AppName + "\\Options.xml");
-                bool flag = xElement.Element("Events").Element("EventWhenFinished").Value == "true";
-                string fileName = xElement.Element("Events").Element("EventWhenFinishedCommand").Value;
-                bool flag2 = chkOpenDestinationFolderWhenFinished.Checked;
+                bool eventWhenFinished = xElement.Element("Events").Element("EventWhenFinished").Value == "true";
+                string eventWhenFinishedCommand = xElement.Element("Events").Element("EventWhenFinishedCommand").Value;
+                bool openDestinationFolderWhenFinished = chkOpenDestinationFolderWhenFinished.Checked;
                 _ = xElement.Element("Events").Element("PCOperations").Value;
                 // The destination folder is opened before the finish command is started.
-                if (flag2)
+                if (openDestinationFolderWhenFinished)
                 {
                     Process.Start("explorer.exe", "\"" + Path.GetDirectoryName(_destinationPath) + "\"");
                 }
-                if (flag)
+                if (eventWhenFinished)
                 {
-                    Process.Start(fileName);
+                    Process.Start(eventWhenFinishedCommand);
                 }
             }
             catch (Exception ex)

@@ -332,7 +332,7 @@ namespace Tools
                     audioConverter.TagArtists.Add(item.SubItems[_listView.Columns.IndexOfKey("TagArtist")].Tag.ToString());
                     audioConverter.TagYear = item.SubItems[_listView.Columns.IndexOfKey("TagYear")].Tag.ToString();
                     audioConverter.TagCopyright = item.SubItems[_listView.Columns.IndexOfKey("TagCopyright")].Tag.ToString();
-                    audioConverter.SetID3Tags((string)DestinationFile);
+                    audioConverter.SetID3Tags(DestinationFile);
                 }
             }
             catch (Exception ex)
@@ -427,7 +427,7 @@ namespace Tools
                         audioConverter.ConvertDone += (s, e) =>
                         {
                             //  Set ID3 tags
-                            SetID3Tags(SourceMediaFile, DestinationFile, (CSAudioConverter.AudioConverter)audioConverter, xelement);
+                            SetID3Tags(SourceMediaFile, DestinationFile, audioConverter, xelement);
 
                             done = true;
                             lblProgressCurrent.Text = "Done.";
@@ -641,8 +641,8 @@ namespace Tools
                 // Part length in milliseconds, e.g. 60000 / 5 = 12000. An empty parts box makes
                 // int.Parse throw, which the catch logs. "0" gives an infinite step, so the loop
                 // emits a single part covering the whole file.
-                double duration_from = audioConverter1.FileProperties.Length.TotalMilliseconds / int.Parse(cboParts.Text);
-                double duration_to = audioConverter1.FileProperties.Length.TotalMilliseconds;
+                double part_duration = audioConverter1.FileProperties.Length.TotalMilliseconds / int.Parse(cboParts.Text);
+                double file_duration = audioConverter1.FileProperties.Length.TotalMilliseconds;
                
                 double new_time = 0;
                 string time_info_string = "";
@@ -652,7 +652,7 @@ namespace Tools
                 // Each pass adds one start and one end, so _times_from and _times_to always stay
                 // the same length, and split() pairs them by index. Example: 60000 ms in 5 parts
                 // gives 0–12000, 12000–24000, 24000–36000, 36000–48000, 48000–60000.
-                while (new_time <= duration_to)
+                while (new_time <= file_duration)
                 {
                     Console.WriteLine("From:" + TimeSpan.FromMilliseconds(new_time));
                     // The separators are escaped because TimeSpan custom formats accept literal
@@ -665,19 +665,19 @@ namespace Tools
                     // the exact file length. This absorbs floating-point drift. Example: 10000 ms
                     // in 3 parts steps by 3333.33, so the third part starts at 6666.67 and ends at
                     // 10000, not 9999.99.
-                    if (new_time + duration_from >= duration_to)
+                    if (new_time + part_duration >= file_duration)
                     {
-                        new_time += duration_from;
-                        time_info_string += TimeSpan.FromMilliseconds(duration_to).ToString("hh\\:mm\\:ss\\.ff") + "\n";
+                        new_time += part_duration;
+                        time_info_string += TimeSpan.FromMilliseconds(file_duration).ToString("hh\\:mm\\:ss\\.ff") + "\n";
 
-                        Console.WriteLine("To:" + TimeSpan.FromMilliseconds(duration_to));
-                        _times_to.Add(TimeSpan.FromMilliseconds(duration_to));                        
+                        Console.WriteLine("To:" + TimeSpan.FromMilliseconds(file_duration));
+                        _times_to.Add(TimeSpan.FromMilliseconds(file_duration));                        
 
                         cboPartsTimes.Items.Add(time_info_string);
                         break;
                     }
 
-                    new_time += duration_from;
+                    new_time += part_duration;
                     time_info_string += TimeSpan.FromMilliseconds(new_time).ToString("hh\\:mm\\:ss\\.ff") + "\n";
 
                     Console.WriteLine("To:" + TimeSpan.FromMilliseconds(new_time));
@@ -686,7 +686,7 @@ namespace Tools
                     cboPartsTimes.Items.Add(time_info_string);
                     // Stops when a boundary rounds to the file length, so no near-zero trailing
                     // part is added.
-                    if (Math.Round(new_time) == duration_to)
+                    if (Math.Round(new_time) == file_duration)
                     {
                         break;
                     }
