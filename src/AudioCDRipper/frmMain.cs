@@ -2467,30 +2467,30 @@ namespace AudioCDRipper
         }
 
         /// <summary>
-        /// TrackNumber is a zero-based row index. Only FileName changes, not the File column, so
+        /// ItemIndex is the row, from 0. Only FileName changes, not the File column, so
         /// lookups by file path still find the row. The album artist also fills Composer, the album
         /// year fills both Created and TagYear, and the disc id goes into TagComment.
         /// </summary>
-        private void SetID3TagsItem(int TrackNumber, String TrackName, String AlbumName, String AlbumArtist, String AlbumGenre, String AlbumYear, String AlbumDiscID)
+        private void SetID3TagsItem(int ItemIndex, String TrackName, String AlbumName, String AlbumArtist, String AlbumGenre, String AlbumYear, String AlbumDiscID)
         {
-            listViewPlus1.Items[TrackNumber].SubItems[listViewPlus1.Columns.IndexOfKey("FileName")].Text = TrackName;
-            listViewPlus1.Items[TrackNumber].SubItems[listViewPlus1.Columns.IndexOfKey("FileName")].Tag = TrackName;
-            listViewPlus1.Items[TrackNumber].SubItems[listViewPlus1.Columns.IndexOfKey("TagTitle")].Text = TrackName;
-            listViewPlus1.Items[TrackNumber].SubItems[listViewPlus1.Columns.IndexOfKey("TagTitle")].Tag = TrackName;
-            listViewPlus1.Items[TrackNumber].SubItems[listViewPlus1.Columns.IndexOfKey("TagAlbum")].Text = AlbumName;
-            listViewPlus1.Items[TrackNumber].SubItems[listViewPlus1.Columns.IndexOfKey("TagAlbum")].Tag = AlbumName;
-            listViewPlus1.Items[TrackNumber].SubItems[listViewPlus1.Columns.IndexOfKey("TagArtist")].Text = AlbumArtist;
-            listViewPlus1.Items[TrackNumber].SubItems[listViewPlus1.Columns.IndexOfKey("TagArtist")].Tag = AlbumArtist;
-            listViewPlus1.Items[TrackNumber].SubItems[listViewPlus1.Columns.IndexOfKey("TagComposer")].Text = AlbumArtist;
-            listViewPlus1.Items[TrackNumber].SubItems[listViewPlus1.Columns.IndexOfKey("TagComposer")].Tag = AlbumArtist;
-            listViewPlus1.Items[TrackNumber].SubItems[listViewPlus1.Columns.IndexOfKey("TagGenre")].Text = AlbumGenre;
-            listViewPlus1.Items[TrackNumber].SubItems[listViewPlus1.Columns.IndexOfKey("TagGenre")].Tag = AlbumGenre;
-            listViewPlus1.Items[TrackNumber].SubItems[listViewPlus1.Columns.IndexOfKey("Created")].Text = AlbumYear;
-            listViewPlus1.Items[TrackNumber].SubItems[listViewPlus1.Columns.IndexOfKey("Created")].Tag = AlbumYear;
-            listViewPlus1.Items[TrackNumber].SubItems[listViewPlus1.Columns.IndexOfKey("TagYear")].Text = AlbumYear;
-            listViewPlus1.Items[TrackNumber].SubItems[listViewPlus1.Columns.IndexOfKey("TagYear")].Tag = AlbumYear;
-            listViewPlus1.Items[TrackNumber].SubItems[listViewPlus1.Columns.IndexOfKey("TagComment")].Text = AlbumDiscID;
-            listViewPlus1.Items[TrackNumber].SubItems[listViewPlus1.Columns.IndexOfKey("TagComment")].Tag = AlbumDiscID;
+            listViewPlus1.Items[ItemIndex].SubItems[listViewPlus1.Columns.IndexOfKey("FileName")].Text = TrackName;
+            listViewPlus1.Items[ItemIndex].SubItems[listViewPlus1.Columns.IndexOfKey("FileName")].Tag = TrackName;
+            listViewPlus1.Items[ItemIndex].SubItems[listViewPlus1.Columns.IndexOfKey("TagTitle")].Text = TrackName;
+            listViewPlus1.Items[ItemIndex].SubItems[listViewPlus1.Columns.IndexOfKey("TagTitle")].Tag = TrackName;
+            listViewPlus1.Items[ItemIndex].SubItems[listViewPlus1.Columns.IndexOfKey("TagAlbum")].Text = AlbumName;
+            listViewPlus1.Items[ItemIndex].SubItems[listViewPlus1.Columns.IndexOfKey("TagAlbum")].Tag = AlbumName;
+            listViewPlus1.Items[ItemIndex].SubItems[listViewPlus1.Columns.IndexOfKey("TagArtist")].Text = AlbumArtist;
+            listViewPlus1.Items[ItemIndex].SubItems[listViewPlus1.Columns.IndexOfKey("TagArtist")].Tag = AlbumArtist;
+            listViewPlus1.Items[ItemIndex].SubItems[listViewPlus1.Columns.IndexOfKey("TagComposer")].Text = AlbumArtist;
+            listViewPlus1.Items[ItemIndex].SubItems[listViewPlus1.Columns.IndexOfKey("TagComposer")].Tag = AlbumArtist;
+            listViewPlus1.Items[ItemIndex].SubItems[listViewPlus1.Columns.IndexOfKey("TagGenre")].Text = AlbumGenre;
+            listViewPlus1.Items[ItemIndex].SubItems[listViewPlus1.Columns.IndexOfKey("TagGenre")].Tag = AlbumGenre;
+            listViewPlus1.Items[ItemIndex].SubItems[listViewPlus1.Columns.IndexOfKey("Created")].Text = AlbumYear;
+            listViewPlus1.Items[ItemIndex].SubItems[listViewPlus1.Columns.IndexOfKey("Created")].Tag = AlbumYear;
+            listViewPlus1.Items[ItemIndex].SubItems[listViewPlus1.Columns.IndexOfKey("TagYear")].Text = AlbumYear;
+            listViewPlus1.Items[ItemIndex].SubItems[listViewPlus1.Columns.IndexOfKey("TagYear")].Tag = AlbumYear;
+            listViewPlus1.Items[ItemIndex].SubItems[listViewPlus1.Columns.IndexOfKey("TagComment")].Text = AlbumDiscID;
+            listViewPlus1.Items[ItemIndex].SubItems[listViewPlus1.Columns.IndexOfKey("TagComment")].Tag = AlbumDiscID;
         }
 
         private void freeDB1_FreeDBStatus(System.Object sender, CSFreeDB.Core.MessageArgs e)
