@@ -116,23 +116,23 @@ namespace Tools
         {
             try
             {
-                XElement x = XElement.Load(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Torsavan\\" + App.AppName + "\\Options.xml");
-                cboDecodeMode.Text = x.Element("General").Element("DecodeMode").Value;
-                cboDestinationFormat.SelectedValue = x.Element("General").Element("DestinationFormat").Value;
-                cboACMTags.Text = x.Element("General").Element("ACMTag").Value;
-                cboACMFormats.Text = x.Element("General").Element("ACMFormat").Value;
-                cboBitrate.Text = x.Element("General").Element("Bitrate").Value;
-                cboSamplerate.Text = x.Element("General").Element("Samplerate").Value;
-                cboChannels.Text = x.Element("General").Element("Channels").Value;
-                cboBits.Text = x.Element("General").Element("Bits").Value;
-                txtDestinationPath.Text = x.Element("General").Element("DestinationPath").Value;
+                XElement xelement = XElement.Load(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Torsavan\\" + App.AppName + "\\Options.xml");
+                cboDecodeMode.Text = xelement.Element("General").Element("DecodeMode").Value;
+                cboDestinationFormat.SelectedValue = xelement.Element("General").Element("DestinationFormat").Value;
+                cboACMTags.Text = xelement.Element("General").Element("ACMTag").Value;
+                cboACMFormats.Text = xelement.Element("General").Element("ACMFormat").Value;
+                cboBitrate.Text = xelement.Element("General").Element("Bitrate").Value;
+                cboSamplerate.Text = xelement.Element("General").Element("Samplerate").Value;
+                cboChannels.Text = xelement.Element("General").Element("Channels").Value;
+                cboBits.Text = xelement.Element("General").Element("Bits").Value;
+                txtDestinationPath.Text = xelement.Element("General").Element("DestinationPath").Value;
                 // An empty DestinationPath stays empty.
                 if (txtDestinationPath.Text != "" && txtDestinationPath.Text.Substring(txtDestinationPath.Text.Length - 1, 1) != "\\")
                 {
                     txtDestinationPath.Text += "\\";
                 }
-                chkOpenDestinationFolderWhenFinished.Checked = (x.Element("Events").Element("OpenDestinationFolderWhenFinished").Value == "true");
-                cboPCOperations.Text = x.Element("Events").Element("PCOperations").Value;
+                chkOpenDestinationFolderWhenFinished.Checked = (xelement.Element("Events").Element("OpenDestinationFolderWhenFinished").Value == "true");
+                cboPCOperations.Text = xelement.Element("Events").Element("PCOperations").Value;
             }
             catch (Exception ex)
             {
